@@ -1,0 +1,138 @@
+using Newtonsoft.Json;
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace MINOLIA.BANK.Common
+{
+    public class SerializeHelper
+    {
+        /// <summary>
+        /// 序列化
+        /// </summary>
+        public static byte[] SerializeObject(object pObj)
+        {
+            byte[] serializedResult = null;
+
+            if (pObj != null)
+            {
+                MemoryStream memStream = new MemoryStream();
+                BinaryFormatter binFormatter = new BinaryFormatter();
+                binFormatter.Serialize(memStream, pObj);
+                memStream.Position = 0;
+                serializedResult = new byte[memStream.Length];
+                memStream.Read(serializedResult, 0, serializedResult.Length);
+                memStream.Close();
+            }
+
+            return serializedResult;
+        }
+
+        /// <summary>
+        /// 反序列化
+        /// </summary>
+        public static object DeserializeObject(byte[] pBytes)
+        {
+            object newOjb = null;
+            if (pBytes != null)
+            {
+                MemoryStream memStream = new MemoryStream(pBytes);
+                memStream.Position = 0;
+                BinaryFormatter binFormatter = new BinaryFormatter();
+                newOjb = binFormatter.Deserialize(memStream);
+                memStream.Close();
+            }
+
+            return newOjb;
+        }
+
+        /// <summary>
+        /// 序列化并压缩
+        /// </summary>
+        public static byte[] SerializeObjectGZip(object pObj)
+        {
+            //序列化
+            byte[] serializedResult = null;
+
+            if (pObj != null)
+            {
+                MemoryStream memStream = new MemoryStream();
+                BinaryFormatter binFormatter = new BinaryFormatter();
+                binFormatter.Serialize(memStream, pObj);
+                memStream.Position = 0;
+                serializedResult = new byte[memStream.Length];
+                memStream.Read(serializedResult, 0, serializedResult.Length);
+                memStream.Close();
+            }
+
+            //压缩
+            return Compress(serializedResult);
+        }
+
+        /// <summary>
+        /// 解压并反序列化
+        /// </summary>
+        public static object DeserializeObjectGZip(byte[] pBytes)
+        {
+            object newOjb = null;
+
+            //解压
+            if (pBytes != null)
+            {
+                MemoryStream memStream = new MemoryStream(Decompress(pBytes));
+                memStream.Position = 0;
+                BinaryFormatter binFormatter = new BinaryFormatter();
+                newOjb = binFormatter.Deserialize(memStream);
+                memStream.Close();
+            }
+
+            return newOjb;
+        }
+
+        /// <summary>
+        /// 对象转换为JSON再转换为压缩byte
+        /// </summary>
+        public static byte[] ObjectToJsonToBytes(object obj)
+        {
+            return Compress(SerializeObject(JsonConvert.SerializeObject(obj)));
+        }
+
+        /// <summary>
+        /// byte转换为JSON再转换为对象
+        /// </summary>
+        public static T BytesToJsonToObject<T>(byte[] bytes)
+        {
+            return JsonConvert.DeserializeObject<T>((string)DeserializeObject(Decompress(bytes)));
+        }
+
+        /// <summary>
+        /// 压缩数据
+        /// </summary>
+        public static byte[] Compress(Byte[] data)
+        {
+            MemoryStream ms = new MemoryStream();
+            GZipStream compressedzipStream = new GZipStream(ms, CompressionMode.Compress);
+            compressedzipStream.Write(data, 0, data.Length);
+            compressedzipStream.Close();
+            return ms.ToArray();
+        }
+
+        /// <summary>
+        /// 解压数据
+        /// </summary>
+        public static byte[] Decompress(byte[] data)
+        {
+            MemoryStream outMemoryStream = new MemoryStream();
+            GZipStream outZStream = new GZipStream(new MemoryStream(data), CompressionMode.Decompress);
+            byte[] buffer = new byte[1024 * 40];
+            int len;
+            while ((len = outZStream.Read(buffer, 0, buffer.Length)) != 0)
+            {
+                outMemoryStream.Write(buffer, 0, len);
+            }
+            outZStream.Close();
+            return outMemoryStream.ToArray();
+        }
+    }
+}
