@@ -19,8 +19,8 @@ namespace RenmeTix.WorkBench.Model
         private string description = string.Empty;
         private string defaultValue = string.Empty;
         private string sectionName = string.Empty;
-        private CharCaseing charCasing = CharCaseing.Normal;
-        private EncodeTransform encodeTransform = EncodeTransform.Normal;
+        private CharCaseing charCasing = CharCaseing.None;
+        private EncodeTransform encodeTransform = EncodeTransform.None;
         private bool isKeyField = false;
         private string regex = string.Empty;
         private string regexDescription = string.Empty;
@@ -37,7 +37,7 @@ namespace RenmeTix.WorkBench.Model
         private int minLength = 0;
         private Cell cell = null;
         private bool isOCR = false;
-        private FieldType fieldType = FieldType.Common;
+        private FieldType fieldType = FieldType.Other;
         private List<string> lstFieldTypeValue = null;
         private bool isTips = false;
         private string tipsName = string.Empty;

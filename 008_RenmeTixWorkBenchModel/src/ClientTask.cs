@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using MINOLIA.BANK.Core.Model;
+using DRANOZA.Snippet.Client.Model;
 
 namespace RenmeTix.WorkBench.Model
 {
@@ -13,7 +14,7 @@ namespace RenmeTix.WorkBench.Model
       /// <summary>
       /// 案件类型
       /// </summary>
-      private ProcessStep activityType = ProcessStep.None;
+      private ProcessStep activityType = ProcessStep.Entry;
 
       /// <summary>
       /// 案件类型
