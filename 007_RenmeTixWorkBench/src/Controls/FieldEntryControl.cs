@@ -233,29 +233,29 @@ namespace RenmeTix.WorkBench.Controls
             switch (Type)
             {
                 case FieldType.Date:
-                case FieldType.NumberedCheckBox:
-                case FieldType.FIELDTYPE_DIGIT:
-                case FieldType.FIELDTYPE_INT:
-                case FieldType.FIELDTYPE_MONEY:
+                case FieldType.CheckBox:
+                case FieldType.Number:
+                case FieldType.CardCode:
+                case FieldType.Amount:
                     result = (Char.IsDigit(chr) || chr == ' ');
                     break;
-                case FieldType.FIELDTYPE_ENGLISH:
+                case FieldType.Letter:
                     result = (Char.IsLetter(chr) || chr == ' ');
                     break;
-                case FieldType.FIELDTYPE_ALPHADIGIT:
+                case FieldType.NumberLetter:
                     result = (Char.IsLetter(chr) || Char.IsDigit(chr) || chr == ' ');
 
                     break;
-                case FieldType.FIELDTYPE_ALPHA:
+                case FieldType.LetterSymbol:
                     result = (Char.IsLetter(chr) || (symbol.IndexOf(chr) != -1) || chr == ' ');
                     break;
-                case FieldType.FIELDTYPE_DIGIT_CHAR:
+                case FieldType.NumberSymbol:
                     result = (Char.IsDigit(chr) || (symbol.IndexOf(chr) != -1) || chr == ' ');
                     break;
-                case FieldType.FIELDTYPE_GENERAL_CHAR:
+                case FieldType.NumberLetterSymbol:
                     result = (Char.IsLetter(chr) || Char.IsDigit(chr) || (symbol.IndexOf(chr) != -1) || chr == ' ');
                     break;
-                case FieldType.FIELDTYPE_REGEX:
+                case FieldType.Regex:
                     if (RegularExpressions.Length > 0)
                     {
                         // RegularExpressions has the form "pattern<<&>>flags". When the first
@@ -285,10 +285,10 @@ namespace RenmeTix.WorkBench.Controls
                         // that Exceptinfo does not exclude.
                         return true;
                     }
-                case FieldType.FIELDTYPE_NULL:
+                case FieldType.Other:
                     result = true;
                     break;
-                case FieldType.FIELDTYPE_USER://默认用户类型
+                case FieldType.BankCode://默认用户类型
                     result = true;
                     break;
 
@@ -429,10 +429,10 @@ namespace RenmeTix.WorkBench.Controls
             //根据宽度和字符数量设置文本框的高度
             int rows = 1;
             textBox.Multiline = false;
-            // DateEntry steps show the caption and description and widen to fit them. Other steps
+            // Entry steps show the caption and description and widen to fit them. Other steps
             // hide the description label and lift the box to the top.
             if (
-                field.Step == ProcessStep.DateEntry)
+                field.Step == ProcessStep.Entry)
             {
                 lblName.Text = field.FieldCaption.GetCurrentCultureString() + ":";
                 label.Text = field.FieldDescription.GetCurrentCultureString();

@@ -63,7 +63,7 @@ namespace RenmeTix.WorkBench.Resources
         /// </summary>
         /// <param name="input"></param>
         /// <returns></returns>
-        public static string GetCurrentCultureString(string input)
+        public static string GetCurrentCultureString(this string input)
         {
             string returnValue = null;
             if (!string.IsNullOrEmpty(input))
@@ -104,7 +104,7 @@ namespace RenmeTix.WorkBench.Resources
         /// </summary>
         /// <param name="dtInput"></param>
         /// <returns></returns>
-        public static DataTable GetCurrentCultureDataTable(DataTable dtInput)
+        public static DataTable GetCurrentCultureDataTable(this DataTable dtInput)
         {
             // The table is changed in place and the same instance is returned, not a copy.
             DataTable dtReturn = dtInput;
