@@ -227,7 +227,7 @@ namespace RenmeTix.WorkBench.Controls
                 // MaxLength stays, but it cannot grow any further.
                 this.txtEntryValue.MaxLength = intialField.MaxLength;
                 panelCheckBox.Visible = false;//是否展示checkBox选项值
-                if (intialField.FieldType.Equals(FieldType.EnumType))
+                if (intialField.FieldType.Equals(FieldType.CheckBox))
                 {
                     InitialCheckBox(intialField);//对checkBox控件进行赋值
                 }
@@ -338,7 +338,7 @@ namespace RenmeTix.WorkBench.Controls
                     switch (CurrentField.FieldType)
                     {
                         case FieldType.Amount:
-                        case FieldType.CurrencyAmount:
+                        case FieldType.AmountUpper:
                             ConvertAmountTextChanged();
                             break;
                         default:
@@ -375,7 +375,7 @@ namespace RenmeTix.WorkBench.Controls
                         validatePass = ConvertDateKeyup();
                         break;
                     case FieldType.Amount:
-                    case FieldType.CurrencyAmount:
+                    case FieldType.AmountUpper:
                         ConvertAmountKeyUp();
                         break;
                     default:
@@ -405,7 +405,7 @@ namespace RenmeTix.WorkBench.Controls
                         //获取exception info 字段，如果为true，则需要验证录入的值是否与验证规则不匹配
                         flag = splitTemp[1].Split(',')[0] == "Y";
                     }
-                    validatePass = ValidatorService.IsMatch(txtEntryValue.Text.Trim(), checkTemp);
+                    validatePass = RegexValidate.IsMatch(txtEntryValue.Text.Trim(), checkTemp);
                     if (flag)
                     {
                         validatePass = !validatePass;
@@ -466,7 +466,7 @@ namespace RenmeTix.WorkBench.Controls
                 return;
             // Upper-casing is applied before the character filter, so the allowed-character rules
             // see the upper-case character.
-            if (CharCaseing.UpperCase == CurrentField.CharCaseing)
+            if (CharCaseing.Upper == CurrentField.CharCaseing)
                 e.KeyChar = char.ToUpper(e.KeyChar);
             if (!char.IsControl(e.KeyChar)
                 && !CurrEntryFieldInfo.IsValaidChar(e.KeyChar))

@@ -13,7 +13,7 @@ namespace RenmeTix.WorkBench.EntryDispatchService {
         int Submit(MINOLIA.BANK.Core.Model.User user, MINOLIA.BANK.Core.Model.EntryTask task);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IEntryDispatchService/SubmitException", ReplyAction="http://tempuri.org/IEntryDispatchService/SubmitExceptionResponse")]
-        int SubmitException(MINOLIA.BANK.Core.Model.User user, MINOLIA.BANK.Core.Model.EntryTask task, MINOLIA.BANK.Core.Model.ExceptionCase exception);
+        int SubmitException(MINOLIA.BANK.Core.Model.User user, MINOLIA.BANK.Core.Model.EntryTask task, DRANOZA.Snippet.Client.Model.ExceptionCase exception);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IEntryDispatchService/ReleaseTask", ReplyAction="http://tempuri.org/IEntryDispatchService/ReleaseTaskResponse")]
         int ReleaseTask(MINOLIA.BANK.Core.Model.User user, MINOLIA.BANK.Core.Model.EntryTask task, string returnType, System.DateTime taskRequestTime, System.DateTime taskReturnTime);

@@ -1,17 +1,28 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DRANOZA.User.Client.Model;
+using log4net;
+using EntryTask = MINOLIA.BANK.Core.Model.EntryTask;
+using User = MINOLIA.BANK.Core.Model.User;
 using RenmeTix.WorkBench.APIService;
+using RenmeTix.WorkBench.Controls;
+using RenmeTix.WorkBench.EntryDispatchService;
+using RenmeTix.WorkBench.ManagementService;
+using RenmeTix.WorkBench.Utility;
 
 namespace RenmeTix.WorkBench.RibbonForm
 {
     /// <summary>
-    /// 主窗口：显示登录用户及其技能
+    /// 主窗口：显示登录用户及其技能，请求录入任务
     /// </summary>
     public class DataCenter : Form
     {
+        private readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+        private Button btnEntry;
+        private Label lblMessage;
         private Panel panelTop;
         private Label lblUserName;
         private ListView lvSkills;
@@ -43,6 +54,70 @@ namespace RenmeTix.WorkBench.RibbonForm
             lvSkills.Visible = !lblNoSkills.Visible;
         }
 
+        /// <summary>
+        /// 首次请求任务时从管理服务取得当前用户
+        /// </summary>
+        private User GetUser()
+        {
+            if (UserHelper.user == null)
+            {
+                UserHelper.user = ServerHelper.CreateRemoteObject<IManagementService>("BasicHttpBinding_IManagementService").GetUserByUserName(UserHelper.UserName);
+            }
+            return UserHelper.user;
+        }
+
+        /// <summary>
+        /// 在窗口中显示任务控件
+        /// </summary>
+        private void ShowTask(Control control)
+        {
+            lblMessage.Text = string.Empty;
+            panelTask.Controls.Clear();
+            control.Location = new Point(0, 0);
+            panelTask.Controls.Add(control);
+            control.Select();
+        }
+
+        private void btnEntry_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                IEntryDispatchService entryService = ServerHelper.CreateRemoteObject<IEntryDispatchService>("BasicHttpBinding_IEntryDispatchService");
+                EntryTask task = entryService.RequestAutoTask(GetUser());
+                if (task == null)
+                {
+                    panelTask.Controls.Clear();
+                    lblMessage.Text = Resources.Resources.GetMessage("ShowMessageInfo_RequestTask_Content");
+                    return;
+                }
+                EntryUC entryUC = new EntryUC(task);
+                // 最后一个字段回车通过后提交任务
+                entryUC.txtEntryValue.KeyDown += (s, ev) =>
+                {
+                    if (ev.KeyCode == Keys.Return && entryUC.Enabled && entryUC.FieldIndex == entryUC.ListField.Count)
+                    {
+                        entryUC.Enabled = false;
+                        try
+                        {
+                            entryService.Submit(UserHelper.user, task);
+                            lblMessage.Text = Resources.Resources.GetMessage("Msg_SubmitMultiField_Content");
+                        }
+                        catch (Exception ex)
+                        {
+                            log.Error("提交录入任务出错，" + ex.Message);
+                            lblMessage.Text = ex.Message;
+                        }
+                    }
+                };
+                ShowTask(entryUC);
+            }
+            catch (Exception ex)
+            {
+                log.Error("请求录入任务出错，" + ex.Message);
+                lblMessage.Text = Resources.Resources.GetMessage("Msg_Exception_RequestTask_Error");
+            }
+        }
+
         private void DataCenter_FormClosed(object sender, FormClosedEventArgs e)
         {
             // 关闭主窗口即注销并结束程序
@@ -68,6 +143,8 @@ namespace RenmeTix.WorkBench.RibbonForm
             this.colProject = new ColumnHeader();
             this.colActivity = new ColumnHeader();
             this.lblNoSkills = new Label();
+            this.btnEntry = new Button();
+            this.lblMessage = new Label();
             this.panelTask = new Panel();
             this.panelTop.SuspendLayout();
             this.SuspendLayout();
@@ -77,9 +154,11 @@ namespace RenmeTix.WorkBench.RibbonForm
             this.panelTop.Controls.Add(this.lblUserName);
             this.panelTop.Controls.Add(this.lvSkills);
             this.panelTop.Controls.Add(this.lblNoSkills);
+            this.panelTop.Controls.Add(this.btnEntry);
+            this.panelTop.Controls.Add(this.lblMessage);
             this.panelTop.Dock = DockStyle.Top;
             this.panelTop.Name = "panelTop";
-            this.panelTop.Size = new Size(1000, 110);
+            this.panelTop.Size = new Size(1220, 110);
             // 
             // lblUserName
             // 
@@ -110,6 +189,21 @@ namespace RenmeTix.WorkBench.RibbonForm
             this.lblNoSkills.Location = new Point(300, 12);
             this.lblNoSkills.Name = "lblNoSkills";
             // 
+            // btnEntry
+            // 
+            this.btnEntry.Location = new Point(12, 50);
+            this.btnEntry.Name = "btnEntry";
+            this.btnEntry.Size = new Size(80, 30);
+            this.btnEntry.Text = Resources.Resources.GetMessage("WorkBench_lblEntry_Text");
+            this.btnEntry.Click += new EventHandler(this.btnEntry_Click);
+            // 
+            // lblMessage
+            // 
+            this.lblMessage.AutoSize = true;
+            this.lblMessage.ForeColor = Color.Red;
+            this.lblMessage.Location = new Point(12, 88);
+            this.lblMessage.Name = "lblMessage";
+            // 
             // panelTask
             // 
             this.panelTask.Dock = DockStyle.Fill;
@@ -119,7 +213,7 @@ namespace RenmeTix.WorkBench.RibbonForm
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(1000, 600);
+            this.ClientSize = new Size(1220, 700);
             this.Controls.Add(this.panelTask);
             this.Controls.Add(this.panelTop);
             this.Name = "DataCenter";

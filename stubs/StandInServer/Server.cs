@@ -1,0 +1,109 @@
+// Stand-in server for the dispatch and management servers that the program talks to over WCF.
+// It reads its users from accounts.json (the sign-in stand-in's accounts) and its cases from
+// data.json, hands each case to at most two different users for double entry and keeps what they
+// submit, stamped with the user's name.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using DRANOZA.User.Client.Model;
+using MINOLIA.BANK.Core.Model;
+using Newtonsoft.Json;
+
+namespace StandInServer
+{
+    /// <summary>
+    /// 替身服务的数据文件
+    /// </summary>
+    public class ServerData
+    {
+        public List<EntryTask> Cases { get; set; }
+    }
+
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single)]
+    public class Server : IManagementService, IEntryDispatchService
+    {
+        private readonly List<UserInfo> accounts;
+        private readonly ServerData data;
+
+        /// <summary>
+        /// 每个案件已分配的录入用户
+        /// </summary>
+        private readonly Dictionary<string, List<string>> handedTo = new Dictionary<string, List<string>>();
+
+        /// <summary>
+        /// 每个案件已提交的录入：案件 → 用户 → 字段
+        /// </summary>
+        public readonly Dictionary<string, Dictionary<string, List<Field>>> Entries = new Dictionary<string, Dictionary<string, List<Field>>>();
+
+        public Server(string accountsFile, string dataFile)
+        {
+            accounts = JsonConvert.DeserializeObject<List<UserInfo>>(File.ReadAllText(accountsFile));
+            data = JsonConvert.DeserializeObject<ServerData>(File.ReadAllText(dataFile));
+        }
+
+        /// <summary>
+        /// 在 http://127.0.0.1:port/服务名 上开放各服务（每个服务一个 ServiceHost）
+        /// </summary>
+        public List<ServiceHost> Open(int port)
+        {
+            List<ServiceHost> hosts = new List<ServiceHost>();
+            foreach (Type contract in GetType().GetInterfaces())
+            {
+                ServiceHost host = new ServiceHost(this, new Uri("http://127.0.0.1:" + port + "/" + contract.Name.Substring(1)));
+                host.AddServiceEndpoint(contract, new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
+                host.Open();
+                hosts.Add(host);
+            }
+            return hosts;
+        }
+
+        public User GetUserByUserName(string userName)
+        {
+            UserInfo account = accounts.FirstOrDefault(a => a.UserName == userName);
+            return account == null ? null : new User { Id = account.Id, UserName = account.UserName, Name = account.Name };
+        }
+
+        EntryTask IEntryDispatchService.RequestAutoTask(User user)
+        {
+            foreach (EntryTask task in data.Cases)
+            {
+                List<string> users;
+                if (!handedTo.TryGetValue(task.Id, out users))
+                {
+                    handedTo[task.Id] = users = new List<string>();
+                }
+                if (users.Count < 2 && !users.Contains(user.UserName))
+                {
+                    users.Add(user.UserName);
+                    Console.WriteLine("RequestAutoTask: case {0} to {1}", task.Id, user.UserName);
+                    return task;
+                }
+            }
+            Console.WriteLine("RequestAutoTask: no case left for {0}", user.UserName);
+            return null;
+        }
+
+        int IEntryDispatchService.Submit(User user, EntryTask task)
+        {
+            List<string> users;
+            if (!handedTo.TryGetValue(task.Id, out users) || !users.Contains(user.UserName))
+            {
+                return 0;
+            }
+            foreach (Field field in task.EntryField)
+            {
+                field.UserName = user.UserName;
+            }
+            if (!Entries.ContainsKey(task.Id))
+            {
+                Entries[task.Id] = new Dictionary<string, List<Field>>();
+            }
+            Entries[task.Id][user.UserName] = task.EntryField;
+            Console.WriteLine("Submit: case {0} by {1}: {2}", task.Id, user.UserName,
+                string.Join(", ", task.EntryField.Select(f => f.Name + "=" + f.Cells[0].Value)));
+            return task.EntryField.Count;
+        }
+    }
+}
