@@ -54,8 +54,9 @@ namespace RenmeTix.WorkBench.Utility
             SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
             TaskScheduler scheduler = TaskScheduler.FromCurrentSynchronizationContext();
 
-            // A failed request yields default(T) instead of an exception. Reading Exception marks
-            // it observed.
+            // A failed request yields default(T) instead of an exception, so first wait for the
+            // request to finish (WaitAny does not throw). Reading Exception marks it observed.
+            Task.WaitAny(t);
             if (t.IsFaulted)
             {
                 AggregateException ae = t.Exception;
@@ -63,7 +64,6 @@ namespace RenmeTix.WorkBench.Utility
                 return Task.Factory.StartNew<T>(() => { return default(T); });
             }
 
-            // This blocks until the request task finishes.
             HttpResponseMessage response = t.Result;
 
             // A non-success status also gives default(T), so callers cannot tell a failure from a
