@@ -67,7 +67,7 @@ namespace MINOLIA.BANK.Common
             }
 
             //压缩
-            return Compress(serializedResult);
+            return serializedResult == null ? null : Compress(serializedResult);
         }
 
         /// <summary>
