@@ -78,6 +78,8 @@ namespace DRANOZA.Snippet.Client.Model
         {
             get
             {
+                if (value == null)
+                    value = "";
                 // A null flag becomes empty here and is returned as is, without padding to the
                 // value's length.
                 if (suspiciousFlag == null)

@@ -63,7 +63,7 @@ namespace DRANOZA.Snippet.Client.Model.SnippetDef
         {
             get
             {
-                // Value is turned from null into empty before use, so unlike CellInfo this getter
+                // Value is turned from null into empty before use, as in CellInfo, so this getter
                 // cannot throw on a null value.
                 if(this.value==null)
                     this.value = "";                
