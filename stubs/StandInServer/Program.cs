@@ -16,6 +16,7 @@ namespace StandInServer
             server.Open(port);
             Console.WriteLine("Stand-in server on http://127.0.0.1:{0}/", port);
             Thread.Sleep(Timeout.Infinite);
+            GC.KeepAlive(server);
         }
     }
 }

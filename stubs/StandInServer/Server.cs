@@ -44,11 +44,15 @@ namespace StandInServer
         }
 
         /// <summary>
+        /// 开放中的服务（保持引用，以免被回收而停止监听）
+        /// </summary>
+        private readonly List<ServiceHost> hosts = new List<ServiceHost>();
+
+        /// <summary>
         /// 在 http://127.0.0.1:port/服务名 上开放各服务（每个服务一个 ServiceHost）
         /// </summary>
-        public List<ServiceHost> Open(int port)
+        public void Open(int port)
         {
-            List<ServiceHost> hosts = new List<ServiceHost>();
             foreach (Type contract in GetType().GetInterfaces())
             {
                 ServiceHost host = new ServiceHost(this, new Uri("http://127.0.0.1:" + port + "/" + contract.Name.Substring(1)));
@@ -56,7 +60,6 @@ namespace StandInServer
                 host.Open();
                 hosts.Add(host);
             }
-            return hosts;
         }
 
         public User GetUserByUserName(string userName)
