@@ -69,9 +69,9 @@ namespace RenmeTix.WorkBench.Controls
             int rows = 1;
             textBox.Multiline = false;
 
-            // Only the DEAFULT step shows caption and description; other steps hide the
+            // Only the Entry step shows caption and description; other steps hide the
             // description and put the box at the top.
-            if (field.Step == ProcessStep.DEAFULT)
+            if (field.Step == ProcessStep.Entry)
             {
                 lblName.Text = Resources.Resources.GetCurrentCultureString(FieldInfo.FieldCaption)+ ":";
                 label.Text = Resources.Resources.GetCurrentCultureString(FieldInfo.FieldDescription);
@@ -541,7 +541,7 @@ namespace RenmeTix.WorkBench.Controls
                     return false;
                 }
             }
-            if (field.Type == FieldType.DATE)
+            if (field.Type == FieldType.Date)
             {
                 if (value.Length > 0)
                 {

@@ -170,7 +170,7 @@ namespace RenmeTix.WorkBench.Controls
                     return false;
                 }
             }
-            if (field.Type == FieldType.DATE)
+            if (field.Type == FieldType.Date)
             {
                 if (value.Length > 0)
                 {
