@@ -1,0 +1,113 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRANOZA.Snippet.UserControls;
+using DRANOZA.Snippet.UserControls.Service;
+using Xunit;
+
+namespace RenmeTix.WorkBench.Tests
+{
+    public class UserControlsTests
+    {
+        /// <summary>模态循环显示出匹配的窗体后对其操作</summary>
+        static void WhenShown(Func<Form, bool> match, Action<Form> act)
+        {
+            // 先处理掉此前测试留下的退出消息（DataCenter 关闭时调用 Application.Exit），否则它会结束下一个模态循环
+            Application.DoEvents();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                if (form == null) return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
+        static void Enter(Control c)
+        {
+            c.GetType().GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { Keys.Return });
+        }
+
+        static void CmdKey(Form form, Keys key)
+        {
+            form.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { new System.Windows.Forms.Message(), key });
+        }
+
+        static MainTableFieldControl Payee()
+        {
+            return UserKeys.Shown(new MainTableFieldControl(new FieldDef
+            {
+                Caption = "收款人", FieldType = FieldType.Regex, Regex = "[0-9]<<&>>Y", RegexDescription = "不能含数字",
+                CharCaseing = CharCaseing.Upper, MaxLength = 20
+            }));
+        }
+
+        [Fact]
+        public void RegexMatchReportsFailures()
+        {
+            var match = new RegexMatch();
+            Assert.False(match.IsRegexMatch(@"^\d{3}$", "123"));
+            Assert.True(match.IsRegexMatch(@"^\d{3}$", "12a"));
+            Assert.True(match.IsRegexMatch(@"\d<<&>>Y,N", "a1"));
+            Assert.False(match.IsRegexMatch(@"\d<<&>>Y,N", "ab"));
+            Assert.True(match.IsRegexMatch(@"^\d+$<<&>>N,N", "ab"));
+            Assert.False(match.DateValidate("20240229"));
+            Assert.True(match.DateValidate("20230229"));
+            Assert.True(match.DateValidate("03152024"));
+        }
+
+        [Fact]
+        public void PopTipReturnsThePickedRowAndKeepsItOnEsc()
+        {
+            var payee = Payee();
+            var tips = new DataTable();
+            tips.Columns.Add("户名");
+            foreach (string name in new[] { "ZHANG", "LI", "WANG" }) tips.Rows.Add(name);
+            Func<Form, DataGridView> rows = f => f.Controls.OfType<DataGridView>().Single();
+            WhenShown(f => f is PopTip && rows(f).RowCount == 3, tip =>
+            {
+                rows(tip).CurrentCell = rows(tip)[0, 2];
+                CmdKey(tip, Keys.Return);
+            });
+            Assert.Equal(2, payee.SetPopFrameTip(tips));
+            WhenShown(f => f is PopTip, tip => CmdKey(tip, Keys.Escape));
+            Assert.Equal(2, payee.SetPopFrameTip(tips));
+        }
+
+        [Fact]
+        public void KeyFieldCheckFormKeepsAnAgreedValueAndWritesBackTheChosenOne()
+        {
+            var payee = Payee();
+            payee.Text = "LI SI";
+            using (var check = new KeyFieldCheckForm(payee))
+            {
+                check.Show();
+                var second = check.Controls.OfType<MainTableFieldControl>().First();
+                UserKeys.Type(second.textBox, "li si");
+                Enter(second);
+                Assert.Equal(DialogResult.OK, check.DialogResult);
+                Assert.Equal("LI SI", payee.Text);
+            }
+            using (var check = new KeyFieldCheckForm(payee))
+            {
+                check.Show();
+                var boxes = check.Controls.OfType<MainTableFieldControl>().ToArray();
+                UserKeys.Type(boxes[0].textBox, "li s");
+                Enter(boxes[0]);
+                Assert.NotEqual(DialogResult.OK, check.DialogResult);
+                Assert.Equal("两次录入不一致，请录入校验结果后回车。", check.Controls.Find("lblTips", false).Single().Text);
+                Assert.True(boxes[1].Enabled);
+                UserKeys.Type(boxes[1].textBox, "wang wu");
+                WhenShown(f => f.Text == "提示", box => box.DialogResult = DialogResult.Yes);
+                Enter(boxes[1]);
+                Assert.Equal(DialogResult.OK, check.DialogResult);
+                Assert.Equal("WANG WU", payee.Text);
+            }
+        }
+    }
+}
