@@ -500,11 +500,9 @@ namespace DRANOZA.Snippet.UserControls
                 case FieldType.Regex:
                     // An empty pattern allows every character.
                     if (Regex.Length <= 0) return true;
-                    // Splits on any one of the characters '<', '&' and '>', not on the whole
-                    // "<<&>>" marker, so a pattern containing those characters is cut apart. The
-                    // first part is the pattern; if the second part begins with "Y", the result is
-                    // inverted.
-                    string[] reg = Regex.Split("<<&>>".ToCharArray());
+                    // Splits on the whole "<<&>>" marker. The first part is the pattern; if the
+                    // second part begins with "Y", the result is inverted.
+                    string[] reg = System.Text.RegularExpressions.Regex.Split(Regex, "<<&>>");
                     bool bNoneFlag = false;
                     string regexOld = reg[0];
                     if (reg.Length > 1)

@@ -128,9 +128,8 @@ namespace DRANOZA.Snippet.UserControls
         }
 
         /// <summary>
-        /// With Upper or Lower casing only the case is changed and the allowed-character check is
-        /// skipped; only with other casings are disallowed printable keys swallowed by setting the
-        /// char to '\0'. Control keys always pass.
+        /// Upper or Lower casing changes the case first; then disallowed printable keys are
+        /// swallowed by setting the char to '\0'. Control keys always pass.
         /// </summary>
         private void textBox_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -144,7 +143,7 @@ namespace DRANOZA.Snippet.UserControls
             {
                 e.KeyChar = char.ToLower(e.KeyChar);
             }
-            else if (!char.IsControl(e.KeyChar) && !FieldDef.IsValaidChar(e.KeyChar))
+            if (!char.IsControl(e.KeyChar) && !FieldDef.IsValaidChar(e.KeyChar))
             {
                 e.KeyChar = '\0';
             }

@@ -62,6 +62,45 @@ namespace RenmeTix.WorkBench.Tests
         }
 
         [Fact]
+        public void FieldDefCharRules()
+        {
+            var field = new FieldDef { FieldType = FieldType.Date, IncludeInfo = "/" };
+            Assert.True(field.IsValaidChar('1') && field.IsValaidChar('/'));
+            Assert.False(field.IsValaidChar('a'));
+            field.FieldType = FieldType.LetterSymbol;
+            Assert.True(field.IsValaidChar('a') && field.IsValaidChar('#'));
+            Assert.False(field.IsValaidChar('1'));
+            field.FieldType = FieldType.Regex;
+            Assert.True(field.IsValaidChar('1'));
+            field.Regex = "[0-9]<<&>>Y";
+            Assert.True(field.IsValaidChar('a'));
+            Assert.False(field.IsValaidChar('1'));
+        }
+
+        [Fact]
+        public void MainTableFieldControlFiltersUpperCasesChecksAndRaisesEnter()
+        {
+            var payee = Payee();
+            int entered = 0;
+            payee.TextBoxEnter += (s, e) => entered++;
+            UserKeys.Type(payee.textBox, "ab1c");
+            Assert.Equal("ABC", payee.Text);
+            Enter(payee);
+            Assert.Equal(1, entered);
+
+            payee.Text = "AB1";
+            Assert.False(UserKeys.Validating(payee.textBox));
+            Assert.Equal("不能含数字", UserKeys.Error(typeof(MainTableFieldControl), payee));
+            payee.FieldDef.Regex = "";
+            payee.FieldDef.FieldType = FieldType.Date;
+            payee.Text = "20230229";
+            Assert.False(UserKeys.Validating(payee.textBox));
+            Assert.Equal("日期格式错误", UserKeys.Error(typeof(MainTableFieldControl), payee));
+            payee.Text = "20240229";
+            Assert.True(UserKeys.Validating(payee.textBox));
+        }
+
+        [Fact]
         public void PopTipReturnsThePickedRowAndKeepsItOnEsc()
         {
             var payee = Payee();
