@@ -33,6 +33,9 @@ namespace RenmeTix.WorkBench
                 Application.EnableVisualStyles();
                 // Must run before the first window is created, so it comes before Application.Run.
                 Application.SetCompatibleTextRenderingDefault(false);
+                // Under Mono a synchronous WCF call made on the UI thread can wait forever for a
+                // reply posted to the WinForms synchronization context, which no form here needs.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 Application.Run(new RenmeTix.WorkBench.RibbonForm.CheckForm());
             }
         }

@@ -21,7 +21,7 @@ namespace StandInServer
         public List<EntryTask> Cases { get; set; }
     }
 
-    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single)]
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single, UseSynchronizationContext = false)]
     public class Server : IManagementService, IEntryDispatchService
     {
         private readonly List<UserInfo> accounts;

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel.Configuration;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace RenmeTix.WorkBench.Tests
@@ -69,13 +70,16 @@ namespace RenmeTix.WorkBench.Tests
         /// <summary>Starts the stand-in server on a free port and points the client endpoints at it.</summary>
         public static StandInServer.Server StartServer()
         {
+            // As Program.Main does: no WinForms synchronization context under the WCF calls.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(null);
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             foreach (ChannelEndpointElement endpoint in ((ClientSection)ConfigurationManager.GetSection("system.serviceModel/client")).Endpoints)
             {
-                // 只改程序的终结点；Mono 的 WCF 读取的是已载入的配置节，所以在内存中修改
+                // Only the program's endpoints; changed in the loaded section, which is what Mono's WCF reads.
                 if (endpoint.Name.StartsWith("BasicHttpBinding_"))
                     endpoint.Address = new UriBuilder(endpoint.Address) { Port = port }.Uri;
             }

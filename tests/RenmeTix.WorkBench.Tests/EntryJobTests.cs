@@ -48,6 +48,7 @@ namespace RenmeTix.WorkBench.Tests
             entry.PerformClick();
             Assert.Null(Driver.Find<EntryUC>(dataCenter));
             Assert.Equal("当前没有可分配的任务。", message.Text);
+            dataCenter.Dispose();
         }
     }
 }
