@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -12,36 +13,92 @@ using System.Windows.Forms;
 namespace RenmeTix.WorkBench.Tests
 {
     /// <summary>
-    /// Drives controls as a user would (key events through their handlers) and starts the stand-in
-    /// server on a free loopback port, pointing the program's endpoints at it.
+    /// Drives controls as a user would (key events through their handlers), answers modal dialogs,
+    /// and starts the stand-in server on a free loopback port, pointing the program's endpoints at it.
     /// </summary>
-    public static class Driver
+    internal static class Driver
     {
-        public static void Type(TextBox box, string text)
+        private static void Raise(Control control, string method, EventArgs e)
         {
-            foreach (char ch in text)
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>KeyDown, KeyPress (a character the handlers let through goes into the box), KeyUp.</summary>
+        public static void Press(TextBox box, Keys key, char ch = '\0')
+        {
+            KeyEventArgs down = new KeyEventArgs(key);
+            Raise(box, "OnKeyDown", down);
+            if (ch != '\0' && !down.SuppressKeyPress)
             {
                 KeyPressEventArgs press = new KeyPressEventArgs(ch);
                 Raise(box, "OnKeyPress", press);
-                if (!press.Handled && press.KeyChar != '\0')
-                {
-                    box.SelectedText = press.KeyChar.ToString();
-                }
-                Raise(box, "OnKeyUp", new KeyEventArgs((Keys)char.ToUpper(ch)));
+                if (!press.Handled && !char.IsControl(press.KeyChar)) box.SelectedText = press.KeyChar.ToString();
             }
+            Raise(box, "OnKeyUp", new KeyEventArgs(key));
         }
 
-        public static void Key(Control control, Keys key)
+        public static void Type(TextBox box, string text)
         {
-            Raise(control, "OnKeyDown", new KeyEventArgs(key));
-            Raise(control, "OnKeyUp", new KeyEventArgs(key));
+            foreach (char ch in text)
+                Press(box, char.IsLetterOrDigit(ch) ? (Keys)char.ToUpper(ch) : Keys.Space, ch);
         }
 
         /// <summary>Types the text and presses Enter.</summary>
         public static void Enter(TextBox box, string text)
         {
             Type(box, text);
-            Key(box, Keys.Return);
+            Press(box, Keys.Return);
+        }
+
+        /// <summary>Enter as a dialog key (the way a focused control in a form receives it).</summary>
+        public static void DialogEnter(Control control)
+        {
+            control.GetType().GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { Keys.Return });
+        }
+
+        public static void CmdKey(Form form, Keys key)
+        {
+            form.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { new System.Windows.Forms.Message(), key });
+        }
+
+        public static bool Validating(Control control)
+        {
+            CancelEventArgs e = new CancelEventArgs();
+            Raise(control, "OnValidating", e);
+            return !e.Cancel;
+        }
+
+        public static string Error(Type owner, Control control)
+        {
+            ErrorProvider provider = (ErrorProvider)owner.GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            return provider.GetError(control);
+        }
+
+        /// <summary>Puts the control on a shown form.</summary>
+        public static T Shown<T>(T control) where T : Control
+        {
+            Form form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            return control;
+        }
+
+        /// <summary>Acts on the form that a modal loop shows, once it matches.</summary>
+        public static void WhenShown(Func<Form, bool> match, Action<Form> act)
+        {
+            // A quit message left by an earlier test (DataCenter calls Application.Exit when it
+            // closes) would end the next modal loop, so it is handled first.
+            Application.DoEvents();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+                if (form == null) return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
         }
 
         /// <summary>The first control of type T below parent, or the one of that name.</summary>
@@ -60,11 +117,6 @@ namespace RenmeTix.WorkBench.Tests
                 }
             }
             return null;
-        }
-
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
         /// <summary>Starts the stand-in server on a free port and points the client endpoints at it.</summary>

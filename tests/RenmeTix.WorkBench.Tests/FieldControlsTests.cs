@@ -9,55 +9,6 @@ using Xunit;
 
 namespace RenmeTix.WorkBench.Tests
 {
-    /// <summary>像用户一样按键：KeyDown、KeyPress（处理程序未滤掉的字符进入文本框）、KeyUp</summary>
-    internal static class UserKeys
-    {
-        static void Raise(Control c, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
-        }
-
-        public static void Press(TextBox box, Keys key, char ch = '\0')
-        {
-            var down = new KeyEventArgs(key);
-            Raise(box, "OnKeyDown", down);
-            if (ch != '\0' && !down.SuppressKeyPress)
-            {
-                var press = new KeyPressEventArgs(ch);
-                Raise(box, "OnKeyPress", press);
-                if (!press.Handled && !char.IsControl(press.KeyChar)) box.SelectedText = press.KeyChar.ToString();
-            }
-            Raise(box, "OnKeyUp", new KeyEventArgs(key));
-        }
-
-        public static void Type(TextBox box, string text)
-        {
-            foreach (char ch in text)
-                Press(box, char.IsLetterOrDigit(ch) ? (Keys)char.ToUpper(ch) : Keys.Space, ch);
-        }
-
-        public static bool Validating(Control c)
-        {
-            var e = new System.ComponentModel.CancelEventArgs();
-            Raise(c, "OnValidating", e);
-            return !e.Cancel;
-        }
-
-        public static string Error(Type owner, Control c)
-        {
-            var provider = (ErrorProvider)owner.GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            return provider.GetError(c);
-        }
-
-        public static T Shown<T>(T control) where T : Control
-        {
-            var form = new Form();
-            form.Controls.Add(control);
-            form.Show();
-            return control;
-        }
-    }
-
     public class FieldControlsTests
     {
         static EntryFieldInfo Info(FieldType type, string caseRule = "Normal", string regex = "", int minLength = 0, int maxLength = 10)
@@ -93,45 +44,45 @@ namespace RenmeTix.WorkBench.Tests
         public void FieldEntryControlFiltersDateKeysChecksTheDateAndMovesOnEnter()
         {
             var info = Info(FieldType.Date, maxLength: 8);
-            var control = UserKeys.Shown(new FieldEntryControl(info));
+            var control = Driver.Shown(new FieldEntryControl(info));
             int moved = 0;
             control.NotifySwitchFocus += (s, e) => moved++;
 
-            UserKeys.Type(control.textBox, "13x45");
+            Driver.Type(control.textBox, "13x45");
             Assert.Equal("1345", control.Text);
-            UserKeys.Press(control.textBox, Keys.Return, '\r');
-            Assert.Equal("日期格式错误", UserKeys.Error(typeof(FieldEntryControl), control));
+            Driver.Press(control.textBox, Keys.Return, '\r');
+            Assert.Equal("日期格式错误", Driver.Error(typeof(FieldEntryControl), control));
             control.Text = "12312099";
-            UserKeys.Press(control.textBox, Keys.Return, '\r');
-            Assert.Equal("未来日期", UserKeys.Error(typeof(FieldEntryControl), control));
-            Assert.False(UserKeys.Validating(control.textBox));
+            Driver.Press(control.textBox, Keys.Return, '\r');
+            Assert.Equal("未来日期", Driver.Error(typeof(FieldEntryControl), control));
+            Assert.False(Driver.Validating(control.textBox));
             Assert.Equal(0, moved);
 
             control.Text = "";
-            UserKeys.Type(control.textBox, "031524");
-            UserKeys.Press(control.textBox, Keys.Return, '\r');
+            Driver.Type(control.textBox, "031524");
+            Driver.Press(control.textBox, Keys.Return, '\r');
             Assert.Equal(1, moved);
             Assert.Equal("03152024", info.CaseFormField.Cells[0].Value);
-            Assert.Equal("", UserKeys.Error(typeof(FieldEntryControl), control));
+            Assert.Equal("", Driver.Error(typeof(FieldEntryControl), control));
         }
 
         [Fact]
         public void TestFieldEntryControlUpperCasesChecksItsRuleAndMovesOnEnter()
         {
             var info = Info(FieldType.NumberLetter, "Upper", @"^[A-Z]{2}\d{6}$<<&>>N", maxLength: 8);
-            var control = UserKeys.Shown(new TestFieldEntryControl(info));
+            var control = Driver.Shown(new TestFieldEntryControl(info));
             int moved = 0, errors = 0;
             control.NotifySwitchFocus += (s, e) => moved++;
             control.NotifyError += (s, e) => errors++;
 
-            UserKeys.Type(control.textBox, "ab12");
-            UserKeys.Press(control.textBox, Keys.Return, '\r');
+            Driver.Type(control.textBox, "ab12");
+            Driver.Press(control.textBox, Keys.Return, '\r');
             Assert.Equal("AB12", control.Text);
             Assert.Equal(new[] { 0, 1 }, new[] { moved, errors });
-            Assert.Equal("格式不对", UserKeys.Error(typeof(TestFieldEntryControl), control));
+            Assert.Equal("格式不对", Driver.Error(typeof(TestFieldEntryControl), control));
 
-            UserKeys.Type(control.textBox, "3456");
-            UserKeys.Press(control.textBox, Keys.Return, '\r');
+            Driver.Type(control.textBox, "3456");
+            Driver.Press(control.textBox, Keys.Return, '\r');
             Assert.Equal(1, moved);
             Assert.Equal("AB123456", info.CaseFormField.DefaultValue);
         }
@@ -139,27 +90,27 @@ namespace RenmeTix.WorkBench.Tests
         [Fact]
         public void TextBoxWithCheckFiltersAmountKeysChecksLengthAndMovesOnEnter()
         {
-            var box = UserKeys.Shown(new TextBoxWithCheck { FieldInfo = Info(FieldType.Amount, minLength: 3) });
+            var box = Driver.Shown(new TextBoxWithCheck { FieldInfo = Info(FieldType.Amount, minLength: 3) });
             int moved = 0;
             box.NotifySwitchFocus += (s, e) => moved++;
 
-            UserKeys.Type(box, "1a2");
-            UserKeys.Press(box, Keys.Return, '\r');
+            Driver.Type(box, "1a2");
+            Driver.Press(box, Keys.Return, '\r');
             Assert.Equal("12", box.Text);
             Assert.Equal(0, moved);
-            Assert.NotEqual("", UserKeys.Error(typeof(TextBoxWithCheck), box));
+            Assert.NotEqual("", Driver.Error(typeof(TextBoxWithCheck), box));
 
-            UserKeys.Type(box, "3");
-            UserKeys.Press(box, Keys.Return, '\r');
+            Driver.Type(box, "3");
+            Driver.Press(box, Keys.Return, '\r');
             Assert.Equal(1, moved);
-            Assert.Equal("", UserKeys.Error(typeof(TextBoxWithCheck), box));
+            Assert.Equal("", Driver.Error(typeof(TextBoxWithCheck), box));
         }
 
         [Fact]
         public void GridFiltersCellKeysRejectsAWrongCellAndInsertsDeletesAndCopiesRows()
         {
             var fields = new List<EntryFieldInfo> { Info(FieldType.Letter, "Upper"), Info(FieldType.Number, regex: @"^[1-9]\d*$<<&>>N") };
-            var grid = UserKeys.Shown(new GridViewWithKeyDown { RowCopyModelEnable = true });
+            var grid = Driver.Shown(new GridViewWithKeyDown { RowCopyModelEnable = true });
             grid.Fields = fields;
             grid.Tag = fields;
             grid.Rows.Add();
@@ -167,15 +118,15 @@ namespace RenmeTix.WorkBench.Tests
 
             grid.CurrentCell = grid[0, 0];
             grid.BeginEdit(true);
-            UserKeys.Type((TextBox)grid.EditingControl, "ab1c");
+            Driver.Type((TextBox)grid.EditingControl, "ab1c");
             Assert.True(grid.EndEdit());
             Assert.Equal("ABC", grid[0, 0].Value);
 
             grid.CurrentCell = grid[1, 0];
             grid.BeginEdit(true);
-            UserKeys.Type((TextBox)grid.EditingControl, "05");
+            Driver.Type((TextBox)grid.EditingControl, "05");
             Assert.False(grid.EndEdit());
-            Assert.Equal("格式不对", UserKeys.Error(typeof(GridViewWithKeyDown), grid));
+            Assert.Equal("格式不对", Driver.Error(typeof(GridViewWithKeyDown), grid));
             grid.EditingControl.Text = "5";
             Assert.True(grid.EndEdit());
 

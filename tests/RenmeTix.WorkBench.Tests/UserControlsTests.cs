@@ -11,36 +11,9 @@ namespace RenmeTix.WorkBench.Tests
 {
     public class UserControlsTests
     {
-        /// <summary>模态循环显示出匹配的窗体后对其操作</summary>
-        static void WhenShown(Func<Form, bool> match, Action<Form> act)
-        {
-            // 先处理掉此前测试留下的退出消息（DataCenter 关闭时调用 Application.Exit），否则它会结束下一个模态循环
-            Application.DoEvents();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-                if (form == null) return;
-                timer.Dispose();
-                act(form);
-            };
-            timer.Start();
-        }
-
-        static void Enter(Control c)
-        {
-            c.GetType().GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { Keys.Return });
-        }
-
-        static void CmdKey(Form form, Keys key)
-        {
-            form.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { new System.Windows.Forms.Message(), key });
-        }
-
         static MainTableFieldControl Payee()
         {
-            return UserKeys.Shown(new MainTableFieldControl(new FieldDef
+            return Driver.Shown(new MainTableFieldControl(new FieldDef
             {
                 Caption = "收款人", FieldType = FieldType.Regex, Regex = "[0-9]<<&>>Y", RegexDescription = "不能含数字",
                 CharCaseing = CharCaseing.Upper, MaxLength = 20
@@ -83,21 +56,21 @@ namespace RenmeTix.WorkBench.Tests
             var payee = Payee();
             int entered = 0;
             payee.TextBoxEnter += (s, e) => entered++;
-            UserKeys.Type(payee.textBox, "ab1c");
+            Driver.Type(payee.textBox, "ab1c");
             Assert.Equal("ABC", payee.Text);
-            Enter(payee);
+            Driver.DialogEnter(payee);
             Assert.Equal(1, entered);
 
             payee.Text = "AB1";
-            Assert.False(UserKeys.Validating(payee.textBox));
-            Assert.Equal("不能含数字", UserKeys.Error(typeof(MainTableFieldControl), payee));
+            Assert.False(Driver.Validating(payee.textBox));
+            Assert.Equal("不能含数字", Driver.Error(typeof(MainTableFieldControl), payee));
             payee.FieldDef.Regex = "";
             payee.FieldDef.FieldType = FieldType.Date;
             payee.Text = "20230229";
-            Assert.False(UserKeys.Validating(payee.textBox));
-            Assert.Equal("日期格式错误", UserKeys.Error(typeof(MainTableFieldControl), payee));
+            Assert.False(Driver.Validating(payee.textBox));
+            Assert.Equal("日期格式错误", Driver.Error(typeof(MainTableFieldControl), payee));
             payee.Text = "20240229";
-            Assert.True(UserKeys.Validating(payee.textBox));
+            Assert.True(Driver.Validating(payee.textBox));
         }
 
         [Fact]
@@ -108,13 +81,13 @@ namespace RenmeTix.WorkBench.Tests
             tips.Columns.Add("户名");
             foreach (string name in new[] { "ZHANG", "LI", "WANG" }) tips.Rows.Add(name);
             Func<Form, DataGridView> rows = f => f.Controls.OfType<DataGridView>().Single();
-            WhenShown(f => f is PopTip && rows(f).RowCount == 3, tip =>
+            Driver.WhenShown(f => f is PopTip && rows(f).RowCount == 3, tip =>
             {
                 rows(tip).CurrentCell = rows(tip)[0, 2];
-                CmdKey(tip, Keys.Return);
+                Driver.CmdKey(tip, Keys.Return);
             });
             Assert.Equal(2, payee.SetPopFrameTip(tips));
-            WhenShown(f => f is PopTip, tip => CmdKey(tip, Keys.Escape));
+            Driver.WhenShown(f => f is PopTip, tip => Driver.CmdKey(tip, Keys.Escape));
             Assert.Equal(2, payee.SetPopFrameTip(tips));
         }
 
@@ -127,8 +100,8 @@ namespace RenmeTix.WorkBench.Tests
             {
                 check.Show();
                 var second = check.Controls.OfType<MainTableFieldControl>().First();
-                UserKeys.Type(second.textBox, "li si");
-                Enter(second);
+                Driver.Type(second.textBox, "li si");
+                Driver.DialogEnter(second);
                 Assert.Equal(DialogResult.OK, check.DialogResult);
                 Assert.Equal("LI SI", payee.Text);
             }
@@ -136,14 +109,14 @@ namespace RenmeTix.WorkBench.Tests
             {
                 check.Show();
                 var boxes = check.Controls.OfType<MainTableFieldControl>().ToArray();
-                UserKeys.Type(boxes[0].textBox, "li s");
-                Enter(boxes[0]);
+                Driver.Type(boxes[0].textBox, "li s");
+                Driver.DialogEnter(boxes[0]);
                 Assert.NotEqual(DialogResult.OK, check.DialogResult);
                 Assert.Equal("两次录入不一致，请录入校验结果后回车。", check.Controls.Find("lblTips", false).Single().Text);
                 Assert.True(boxes[1].Enabled);
-                UserKeys.Type(boxes[1].textBox, "wang wu");
-                WhenShown(f => f.Text == "提示", box => box.DialogResult = DialogResult.Yes);
-                Enter(boxes[1]);
+                Driver.Type(boxes[1].textBox, "wang wu");
+                Driver.WhenShown(f => f.Text == "提示", box => box.DialogResult = DialogResult.Yes);
+                Driver.DialogEnter(boxes[1]);
                 Assert.Equal(DialogResult.OK, check.DialogResult);
                 Assert.Equal("WANG WU", payee.Text);
             }
