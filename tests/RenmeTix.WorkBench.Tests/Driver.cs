@@ -101,6 +101,17 @@ namespace RenmeTix.WorkBench.Tests
             timer.Start();
         }
 
+        /// <summary>Runs the message loop for a moment, as the time a user takes between keys.</summary>
+        public static void Settle()
+        {
+            DateTime end = DateTime.Now.AddSeconds(1);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
         /// <summary>The first control of type T below parent, or the one of that name.</summary>
         public static T Find<T>(Control parent, string name = null) where T : Control
         {

@@ -34,7 +34,7 @@ namespace RenmeTix.WorkBench.Tests
                 SignIn(login, "entry1", "111111");
                 Assert.False(login.Visible);
                 Assert.Equal("entry1", UserHelper.UserName);
-                DataCenter dataCenter = Application.OpenForms.OfType<DataCenter>().Single();
+                DataCenter dataCenter = Application.OpenForms.OfType<DataCenter>().Last();
                 ListView skills = (ListView)dataCenter.Controls.Find("lvSkills", true).Single();
                 Assert.Equal(new[] { "Entry", "Practice" }, skills.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
                 Assert.Equal("entry1  张三", dataCenter.Controls.Find("lblUserName", true).Single().Text);

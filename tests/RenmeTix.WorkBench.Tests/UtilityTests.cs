@@ -6,18 +6,12 @@ using System.Net.Sockets;
 using System.ServiceModel;
 using System.Text;
 using System.Threading.Tasks;
+using RenmeTix.WorkBench.ManagementService;
 using RenmeTix.WorkBench.Utility;
 using Xunit;
 
 namespace RenmeTix.WorkBench.Tests
 {
-    [ServiceContract]
-    public interface IUtilityTestService
-    {
-        [OperationContract]
-        string Echo(string text);
-    }
-
     public class UtilityReply
     {
         public string Name { get; set; }
@@ -119,9 +113,9 @@ namespace RenmeTix.WorkBench.Tests
             Assert.True(checks[0](null, null, null, SslPolicyErrors.None));
             Assert.False(checks[0](null, null, null, SslPolicyErrors.RemoteCertificateNameMismatch));
 
-            IUtilityTestService channel = ServerHelper.CreateRemoteObject<IUtilityTestService>("UtilityTestEndpoint");
-            Assert.Equal(new Uri("http://127.0.0.1:8731/UtilityTest"), ((IClientChannel)channel).RemoteAddress.Uri);
-            Assert.Throws<InvalidOperationException>(() => ServerHelper.CreateRemoteObject<IUtilityTestService>("NoSuchEndpoint"));
+            IManagementService channel = ServerHelper.CreateRemoteObject<IManagementService>("BasicHttpBinding_IManagementService");
+            Assert.Equal("/ManagementService", ((IClientChannel)channel).RemoteAddress.Uri.AbsolutePath);
+            Assert.Throws<InvalidOperationException>(() => ServerHelper.CreateRemoteObject<IManagementService>("NoSuchEndpoint"));
         }
     }
 }

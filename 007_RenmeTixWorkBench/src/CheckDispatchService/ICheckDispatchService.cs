@@ -13,7 +13,7 @@ namespace RenmeTix.WorkBench.CheckDispatchService {
         int Submit(MINOLIA.BANK.Core.Model.User user, MINOLIA.BANK.Core.Model.CheckTask task);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ICheckDispatchService/SubmitException", ReplyAction="http://tempuri.org/ICheckDispatchService/SubmitExceptionResponse")]
-        int SubmitException(MINOLIA.BANK.Core.Model.User user, MINOLIA.BANK.Core.Model.CheckTask task, MINOLIA.BANK.Core.Model.ExceptionCase exception);
+        int SubmitException(MINOLIA.BANK.Core.Model.User user, MINOLIA.BANK.Core.Model.CheckTask task, DRANOZA.Snippet.Client.Model.ExceptionCase exception);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ICheckDispatchService/ReleaseTask", ReplyAction="http://tempuri.org/ICheckDispatchService/ReleaseTaskResponse")]
         int ReleaseTask(MINOLIA.BANK.Core.Model.User user, MINOLIA.BANK.Core.Model.CheckTask task, string returnType, System.DateTime taskRequestTime, System.DateTime taskReturnTime);
@@ -22,6 +22,6 @@ namespace RenmeTix.WorkBench.CheckDispatchService {
         int RequestDelay(MINOLIA.BANK.Core.Model.User user, MINOLIA.BANK.Core.Model.CheckTask task, System.DateTime taskRequestTime, int delayTime);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ICheckDispatchService/GetExceptionCase", ReplyAction="http://tempuri.org/ICheckDispatchService/GetExceptionCaseResponse")]
-        System.Collections.Generic.List<MINOLIA.BANK.Core.Model.ExceptionCase> GetExceptionCase(string productId);
+        System.Collections.Generic.List<DRANOZA.Snippet.Client.Model.ExceptionCase> GetExceptionCase(string productId);
     }
 }

@@ -37,9 +37,11 @@ namespace RenmeTix.WorkBench.Controls
         #endregion
 
         /// <summary>
-        /// Shared by every instance, so each control sets and clears its own error entry.
+        /// Shared by every instance, so each control sets and clears its own error entry. The icon
+        /// does not blink: under Mono a blink still running when the checker moves on to the next
+        /// field, and its control leaves the form, throws in the message loop.
         /// </summary>
-        private static readonly ErrorProvider errorProvider = new ErrorProvider();
+        private static readonly ErrorProvider errorProvider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
         #region 构造函数
 
@@ -62,9 +64,9 @@ namespace RenmeTix.WorkBench.Controls
             textBox.Multiline = false;
 
 
-            // 机外 fields show a caption and description above the box and are widened to fit them.
+            // Entry step fields show a caption and description above the box and are widened to fit them.
             // Other steps hide the description and put the box at the top.
-            if (field.Step == ProcessStep.机外)
+            if (field.Step == ProcessStep.Entry)
             {
                 lblName.Text = Resources.Resources.GetCurrentCultureString(FieldInfo.FieldCaption) + ":";
                 label.Text = Resources.Resources.GetCurrentCultureString(FieldInfo.FieldDescription);
@@ -615,7 +617,7 @@ namespace RenmeTix.WorkBench.Controls
             // A null field always validates. Date checks run only for non-empty values, and a
             // value equal to Inclueinfo skips the date check.
             if (field == null) return true;
-            if (field.Type == FieldType.日期)
+            if (field.Type == FieldType.Date)
             {
                 if (value.Length > 0)
                 {
@@ -636,30 +638,30 @@ namespace RenmeTix.WorkBench.Controls
                             DateTime Objdate = DateTime.Now;
                             if (strdate.Length == 6)
                             {
-                                string str = strdate.Substring(4);
+                                string str = strdate.Substring(0, 2);
                                 // Two-digit years above the current year's last two digits are
                                 // taken as 19xx, the rest as 20xx. For example, if today is in
                                 // 2024, "55" becomes 1955 and "24" becomes 2024. Convert.ToInt32
-                                // throws here if the last two characters are not digits, because
+                                // throws here if the first two characters are not digits, because
                                 // this conversion is outside the try block.
                                 if (Convert.ToInt32(str) > DateTime.Today.Year % 100)
                                 {
-                                    strdate = strdate.Substring(0, 4) + "19" + str;
+                                    strdate = "19" + strdate;
                                 }
                                 else
                                 {
-                                    strdate = strdate.Substring(0, 4) + "20" + str;
+                                    strdate = "20" + strdate;
                                 }
                             }
                             try
                             {
-                                // Parses as year-month-day built from an MMDD(YY)YY value;
-                                // "123199" is first widened to "12311999" and parsed as
-                                // "1999-12-31". A bad month or day makes Parse throw, which is
-                                // caught and reported as a format error. On success the widened
-                                // eight-digit form is written back into the textbox, which raises
-                                // TextChanged again.
-                                Objdate = DateTime.Parse(strdate.Substring(4) + "-" + strdate.Substring(0, 2) + "-" + strdate.Substring(2, 2));
+                                // Parses as year-month-day built from a (YY)YYMMDD value, the form
+                                // the entry step stores; "991231" is first widened to "19991231"
+                                // and parsed as "1999-12-31". A bad month or day makes Parse throw,
+                                // which is caught and reported as a format error. On success the
+                                // widened eight-digit form is written back into the textbox, which
+                                // raises TextChanged again.
+                                Objdate = DateTime.Parse(strdate.Substring(0, 4) + "-" + strdate.Substring(4, 2) + "-" + strdate.Substring(6, 2));
                                 textBox.Text = strdate;
                             }
                             catch

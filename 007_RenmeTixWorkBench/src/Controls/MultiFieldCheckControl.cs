@@ -10,6 +10,8 @@ using System.Reflection;
 using RenmeTix.WorkBench.Tips;
 using System.Text.RegularExpressions;
 using RenmeTix.WorkBench.Resources;
+using RenmeTix.WorkBench.Utility;
+using ExceptionCase = DRANOZA.Snippet.Client.Model.ExceptionCase;
 using log4net;
 using System.Configuration;
 
@@ -122,7 +124,7 @@ namespace RenmeTix.WorkBench.Controls
                     // pattern.
                     isIncluding = strRegex[1].Split(new char[] { ',' })[0] == "Y";
                 }
-                validatePass = ValidatorService.IsMatch(txtResult.Text.Trim(), pattern);
+                validatePass = RegexValidate.IsMatch(txtResult.Text.Trim(), pattern);
 
                 if (isIncluding)
                 {
@@ -298,7 +300,7 @@ namespace RenmeTix.WorkBench.Controls
                 RegularExpressions = initialField.Regex,
                 Type = initialField.FieldType,
                 ViewWidth = txtEntry1.Width,
-                Step = ProcessStep.核对,
+                Step = ProcessStep.Check,
                 IsTips = initialField.IsTips,
                 TipsName = initialField.TipsName,
                 isOCR = initialField.IsOCR
@@ -352,11 +354,11 @@ namespace RenmeTix.WorkBench.Controls
                     lblException2.Text = entry2name;
                 }
             }
-            // Exception labels are shown only when IsExceptionCase equals CaseException.包含例外 and
+            // Exception labels are shown only when IsExceptionCase equals CaseException.Y and
             // at least one ExceptionCase exists.
             if (string.IsNullOrEmpty(currentTask.CaseForm.IsExceptionCase.ToString()))
                 return;
-            if (!currentTask.CaseForm.IsExceptionCase.ToString().Equals(CaseException.包含例外.ToString()) || checkExceptinCase == null ||
+            if (!currentTask.CaseForm.IsExceptionCase.ToString().Equals(CaseException.Y.ToString()) || checkExceptinCase == null ||
                 checkExceptinCase.Count <=0)
             {
                 return;
@@ -641,6 +643,9 @@ namespace RenmeTix.WorkBench.Controls
 
         void txtResult_NotifyTextChanged(object sender, EventArgs e)
         {
+            // A changed result is checked afresh on the next Enter, so a rejected value no longer
+            // blocks it.
+            validatePass = true;
             if (!string.IsNullOrEmpty(txtResult.Text))
             {
                 try
@@ -650,10 +655,10 @@ namespace RenmeTix.WorkBench.Controls
                     // get their numeral text. For all other types the tips label echoes the input.
                     switch (curField.FieldType)
                     {
-                        case FieldType.数值:
+                        case FieldType.Amount:
                             ConvertAmountKeyUp();
                             break;
-                        case FieldType.金额:
+                        case FieldType.AmountUpper:
                             ConvertAmountTextChanged();
                             break;
                         default:

@@ -5,9 +5,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using DRANOZA.User.Client.Model;
 using log4net;
+using CheckTask = MINOLIA.BANK.Core.Model.CheckTask;
 using EntryTask = MINOLIA.BANK.Core.Model.EntryTask;
 using User = MINOLIA.BANK.Core.Model.User;
 using RenmeTix.WorkBench.APIService;
+using RenmeTix.WorkBench.CheckDispatchService;
 using RenmeTix.WorkBench.Controls;
 using RenmeTix.WorkBench.EntryDispatchService;
 using RenmeTix.WorkBench.ManagementService;
@@ -16,12 +18,13 @@ using RenmeTix.WorkBench.Utility;
 namespace RenmeTix.WorkBench.RibbonForm
 {
     /// <summary>
-    /// 主窗口：显示登录用户及其技能，请求录入任务
+    /// 主窗口：显示登录用户及其技能，请求录入、核对任务
     /// </summary>
     public class DataCenter : Form
     {
         private readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private Button btnEntry;
+        private Button btnCheck;
         private Label lblMessage;
         private Panel panelTop;
         private Label lblUserName;
@@ -67,55 +70,91 @@ namespace RenmeTix.WorkBench.RibbonForm
         }
 
         /// <summary>
-        /// 在窗口中显示任务控件
+        /// 请求任务：有任务时在窗口中显示其控件，没有任务时提示
         /// </summary>
-        private void ShowTask(Control control)
+        private void RequestTask(Func<Control> request)
         {
-            lblMessage.Text = string.Empty;
-            panelTask.Controls.Clear();
-            control.Location = new Point(0, 0);
-            panelTask.Controls.Add(control);
-            control.Select();
+            try
+            {
+                Control control = request();
+                panelTask.Controls.Clear();
+                if (control == null)
+                {
+                    lblMessage.Text = Resources.Resources.GetMessage("ShowMessageInfo_RequestTask_Content");
+                    return;
+                }
+                lblMessage.Text = string.Empty;
+                control.Location = new Point(0, 0);
+                panelTask.Controls.Add(control);
+                control.Select();
+            }
+            catch (Exception ex)
+            {
+                log.Error("请求任务出错，" + ex.Message);
+                lblMessage.Text = Resources.Resources.GetMessage("Msg_Exception_RequestTask_Error");
+            }
+        }
+
+        /// <summary>
+        /// 提交任务（只提交一次）并提示
+        /// </summary>
+        private void SubmitTask(Control control, Func<int> submit)
+        {
+            if (!control.Enabled)
+            {
+                return;
+            }
+            control.Enabled = false;
+            try
+            {
+                submit();
+                lblMessage.Text = Resources.Resources.GetMessage("Msg_SubmitMultiField_Content");
+            }
+            catch (Exception ex)
+            {
+                log.Error("提交任务出错，" + ex.Message);
+                lblMessage.Text = ex.Message;
+            }
         }
 
         private void btnEntry_Click(object sender, EventArgs e)
         {
-            try
+            RequestTask(() =>
             {
                 IEntryDispatchService entryService = ServerHelper.CreateRemoteObject<IEntryDispatchService>("BasicHttpBinding_IEntryDispatchService");
                 EntryTask task = entryService.RequestAutoTask(GetUser());
                 if (task == null)
                 {
-                    panelTask.Controls.Clear();
-                    lblMessage.Text = Resources.Resources.GetMessage("ShowMessageInfo_RequestTask_Content");
-                    return;
+                    return null;
                 }
                 EntryUC entryUC = new EntryUC(task);
                 // 最后一个字段回车通过后提交任务
                 entryUC.txtEntryValue.KeyDown += (s, ev) =>
                 {
-                    if (ev.KeyCode == Keys.Return && entryUC.Enabled && entryUC.FieldIndex == entryUC.ListField.Count)
+                    if (ev.KeyCode == Keys.Return && entryUC.FieldIndex == entryUC.ListField.Count)
                     {
-                        entryUC.Enabled = false;
-                        try
-                        {
-                            entryService.Submit(UserHelper.user, task);
-                            lblMessage.Text = Resources.Resources.GetMessage("Msg_SubmitMultiField_Content");
-                        }
-                        catch (Exception ex)
-                        {
-                            log.Error("提交录入任务出错，" + ex.Message);
-                            lblMessage.Text = ex.Message;
-                        }
+                        SubmitTask(entryUC, () => entryService.Submit(UserHelper.user, task));
                     }
                 };
-                ShowTask(entryUC);
-            }
-            catch (Exception ex)
+                return entryUC;
+            });
+        }
+
+        private void btnCheck_Click(object sender, EventArgs e)
+        {
+            RequestTask(() =>
             {
-                log.Error("请求录入任务出错，" + ex.Message);
-                lblMessage.Text = Resources.Resources.GetMessage("Msg_Exception_RequestTask_Error");
-            }
+                ICheckDispatchService checkService = ServerHelper.CreateRemoteObject<ICheckDispatchService>("BasicHttpBinding_ICheckDispatchService");
+                CheckTask task = checkService.RequestAutoTask(GetUser());
+                if (task == null)
+                {
+                    return null;
+                }
+                MultiFieldCheckControl checkControl = new MultiFieldCheckControl(task, checkService.GetExceptionCase(task.Id));
+                // 最后一个字段核对通过后提交任务
+                checkControl.SubmitTaskEvent += () => SubmitTask(checkControl, () => checkService.Submit(UserHelper.user, task));
+                return checkControl;
+            });
         }
 
         private void DataCenter_FormClosed(object sender, FormClosedEventArgs e)
@@ -144,6 +183,7 @@ namespace RenmeTix.WorkBench.RibbonForm
             this.colActivity = new ColumnHeader();
             this.lblNoSkills = new Label();
             this.btnEntry = new Button();
+            this.btnCheck = new Button();
             this.lblMessage = new Label();
             this.panelTask = new Panel();
             this.panelTop.SuspendLayout();
@@ -155,6 +195,7 @@ namespace RenmeTix.WorkBench.RibbonForm
             this.panelTop.Controls.Add(this.lvSkills);
             this.panelTop.Controls.Add(this.lblNoSkills);
             this.panelTop.Controls.Add(this.btnEntry);
+            this.panelTop.Controls.Add(this.btnCheck);
             this.panelTop.Controls.Add(this.lblMessage);
             this.panelTop.Dock = DockStyle.Top;
             this.panelTop.Name = "panelTop";
@@ -196,6 +237,14 @@ namespace RenmeTix.WorkBench.RibbonForm
             this.btnEntry.Size = new Size(80, 30);
             this.btnEntry.Text = Resources.Resources.GetMessage("WorkBench_lblEntry_Text");
             this.btnEntry.Click += new EventHandler(this.btnEntry_Click);
+            // 
+            // btnCheck
+            // 
+            this.btnCheck.Location = new Point(98, 50);
+            this.btnCheck.Name = "btnCheck";
+            this.btnCheck.Size = new Size(80, 30);
+            this.btnCheck.Text = Resources.Resources.GetMessage("WorkBench_lblCheck_Text");
+            this.btnCheck.Click += new EventHandler(this.btnCheck_Click);
             // 
             // lblMessage
             // 
