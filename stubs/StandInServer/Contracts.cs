@@ -43,4 +43,11 @@ namespace StandInServer
         [OperationContract(Action = "http://tempuri.org/ITipsService/GetTipsByKey", ReplyAction = "http://tempuri.org/ITipsService/GetTipsByKeyResponse")]
         string GetTipsByKey(string tableName, string key);
     }
+
+    [ServiceContract(Name = "ICachePoolService")]
+    public interface ICachePoolService
+    {
+        [OperationContract(Action = "http://tempuri.org/ICachePoolService/RequestManualTask", ReplyAction = "http://tempuri.org/ICachePoolService/RequestManualTaskResponse")]
+        EntryTask RequestManualTask(int seq);
+    }
 }

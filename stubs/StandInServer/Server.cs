@@ -2,7 +2,8 @@
 // It reads its users from accounts.json (the sign-in stand-in's accounts) and its cases from
 // data.json, hands each case to at most two different users for double entry and keeps what they
 // submit, stamped with the user's name; a case with two entries is then handed to one checker, whose
-// result is kept as the case's final values. Exception notes and tips tables also come from data.json.
+// result is kept as the case's final values. Exception notes, tips tables and practice cases also
+// come from data.json.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,6 +22,10 @@ namespace StandInServer
     public class ServerData
     {
         public List<EntryTask> Cases { get; set; }
+        /// <summary>
+        /// 练习案件，按序号（从1开始）取得
+        /// </summary>
+        public List<EntryTask> PracticeCases { get; set; }
         public List<ExceptionCase> Exceptions { get; set; }
         /// <summary>
         /// 带库表：表名 → 键 → 内容
@@ -29,7 +34,7 @@ namespace StandInServer
     }
 
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Single, UseSynchronizationContext = false)]
-    public class Server : IManagementService, IEntryDispatchService, ICheckDispatchService, ITipsService
+    public class Server : IManagementService, IEntryDispatchService, ICheckDispatchService, ITipsService, ICachePoolService
     {
         private readonly List<UserInfo> accounts;
         private readonly ServerData data;
@@ -76,6 +81,17 @@ namespace StandInServer
                 host.AddServiceEndpoint(contract, new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
                 host.Open();
                 hosts.Add(host);
+            }
+        }
+
+        /// <summary>
+        /// 关闭各服务
+        /// </summary>
+        public void Close()
+        {
+            foreach (ServiceHost host in hosts)
+            {
+                host.Close();
             }
         }
 
@@ -169,6 +185,12 @@ namespace StandInServer
             Dictionary<string, string> table;
             string content;
             return data.Tips.TryGetValue(tableName, out table) && table.TryGetValue(key, out content) ? content : null;
+        }
+   
+        public EntryTask RequestManualTask(int seq)
+        {
+            Console.WriteLine("RequestManualTask: practice case {0}", seq);
+            return seq >= 1 && seq <= data.PracticeCases.Count ? data.PracticeCases[seq - 1] : null;
         }
     }
 }

@@ -130,9 +130,18 @@ namespace RenmeTix.WorkBench.Tests
             return null;
         }
 
-        /// <summary>Starts the stand-in server on a free port and points the client endpoints at it.</summary>
+        private static StandInServer.Server server;
+
+        /// <summary>
+        /// Starts the stand-in server on a free port and points the client endpoints at it; the
+        /// previous test's server is closed first (under Mono, open hosts slow down new ones).
+        /// </summary>
         public static StandInServer.Server StartServer()
         {
+            if (server != null)
+            {
+                server.Close();
+            }
             // As Program.Main does: no WinForms synchronization context under the WCF calls.
             WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(null);
@@ -147,7 +156,7 @@ namespace RenmeTix.WorkBench.Tests
                     endpoint.Address = new UriBuilder(endpoint.Address) { Port = port }.Uri;
             }
             string folder = AppDomain.CurrentDomain.BaseDirectory;
-            StandInServer.Server server = new StandInServer.Server(Path.Combine(folder, "accounts.json"), Path.Combine(folder, "data.json"));
+            server = new StandInServer.Server(Path.Combine(folder, "accounts.json"), Path.Combine(folder, "data.json"));
             server.Open(port);
             UserHelper.user = null;
             return server;

@@ -352,7 +352,7 @@ namespace RenmeTix.WorkBench.Controls
                         }
 
                         //正则判断
-                        validatePass = ValidatorService.IsMatch(txtEntryValue.Text.Trim(), regex);
+                        validatePass = RenmeTix.WorkBench.Utility.RegexValidate.IsMatch(txtEntryValue.Text.Trim(), regex);
                         if (regexFlag)
                         {
                             validatePass = !validatePass;
@@ -405,7 +405,7 @@ namespace RenmeTix.WorkBench.Controls
                     switch (CurrentField.FieldType)
                     {
                         case FieldType.Amount:
-                        case FieldType.CNY:
+                        case FieldType.AmountUpper:
                             ConvertAmountTextChanged();
                             break;
                         default:
@@ -449,7 +449,7 @@ namespace RenmeTix.WorkBench.Controls
                         validatePass = ConvertDateKeyup();
                         break;
                     case FieldType.Amount:
-                    case FieldType.CNY:
+                    case FieldType.AmountUpper:
                         ConvertAmountKeyUp();
                         break;
                     default:

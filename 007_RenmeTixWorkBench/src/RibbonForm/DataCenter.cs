@@ -9,6 +9,7 @@ using CheckTask = MINOLIA.BANK.Core.Model.CheckTask;
 using EntryTask = MINOLIA.BANK.Core.Model.EntryTask;
 using User = MINOLIA.BANK.Core.Model.User;
 using RenmeTix.WorkBench.APIService;
+using RenmeTix.WorkBench.CachePoolService;
 using RenmeTix.WorkBench.CheckDispatchService;
 using RenmeTix.WorkBench.Controls;
 using RenmeTix.WorkBench.EntryDispatchService;
@@ -18,13 +19,14 @@ using RenmeTix.WorkBench.Utility;
 namespace RenmeTix.WorkBench.RibbonForm
 {
     /// <summary>
-    /// 主窗口：显示登录用户及其技能，请求录入、核对任务
+    /// 主窗口：显示登录用户及其技能，请求录入、核对及练习任务
     /// </summary>
     public class DataCenter : Form
     {
         private readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private Button btnEntry;
         private Button btnCheck;
+        private Button btnPractice;
         private Label lblMessage;
         private Panel panelTop;
         private Label lblUserName;
@@ -77,22 +79,51 @@ namespace RenmeTix.WorkBench.RibbonForm
             try
             {
                 Control control = request();
-                panelTask.Controls.Clear();
+                Control[] previous = new Control[panelTask.Controls.Count];
+                panelTask.Controls.CopyTo(previous, 0);
                 if (control == null)
                 {
                     lblMessage.Text = Resources.Resources.GetMessage("ShowMessageInfo_RequestTask_Content");
-                    return;
                 }
-                lblMessage.Text = string.Empty;
-                control.Location = new Point(0, 0);
-                panelTask.Controls.Add(control);
-                control.Select();
+                else
+                {
+                    lblMessage.Text = string.Empty;
+                    control.Location = new Point(0, 0);
+                    panelTask.Controls.Add(control);
+                    // 焦点移到任务控件的第一个输入框
+                    FirstInput(control).Select();
+                }
+                // 焦点移开后再释放上一个任务控件
+                foreach (Control old in previous)
+                {
+                    old.Dispose();
+                }
             }
             catch (Exception ex)
             {
                 log.Error("请求任务出错，" + ex.Message);
                 lblMessage.Text = Resources.Resources.GetMessage("Msg_Exception_RequestTask_Error");
             }
+        }
+
+        /// <summary>
+        /// 控件中第一个可录入的文本框
+        /// </summary>
+        private static TextBox FirstInput(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                TextBox input = child as TextBox;
+                if (input == null || !input.Enabled || input.ReadOnly)
+                {
+                    input = FirstInput(child);
+                }
+                if (input != null)
+                {
+                    return input;
+                }
+            }
+            return null;
         }
 
         /// <summary>
@@ -157,6 +188,36 @@ namespace RenmeTix.WorkBench.RibbonForm
             });
         }
 
+        private void btnPractice_Click(object sender, EventArgs e)
+        {
+            RequestPracticeTask(1);
+        }
+
+        /// <summary>
+        /// 请求第seq个练习任务，最后一个字段回车通过后转到下一个练习任务
+        /// </summary>
+        private void RequestPracticeTask(int seq)
+        {
+            RequestTask(() =>
+            {
+                EntryTask task = ServerHelper.CreateRemoteObject<ICachePoolService>("BasicHttpBinding_ICachePoolService").RequestManualTask(seq);
+                if (task == null)
+                {
+                    return null;
+                }
+                TestEntryUC testEntryUC = new TestEntryUC(task);
+                testEntryUC.txtEntryValue.KeyDown += (s, ev) =>
+                {
+                    if (ev.KeyCode == Keys.Return && testEntryUC.FieldIndex == testEntryUC.ListField.Count)
+                    {
+                        // 在按键处理完成后再替换练习控件
+                        BeginInvoke(new Action(() => RequestPracticeTask(seq + 1)));
+                    }
+                };
+                return testEntryUC;
+            });
+        }
+
         private void DataCenter_FormClosed(object sender, FormClosedEventArgs e)
         {
             // 关闭主窗口即注销并结束程序
@@ -184,6 +245,7 @@ namespace RenmeTix.WorkBench.RibbonForm
             this.lblNoSkills = new Label();
             this.btnEntry = new Button();
             this.btnCheck = new Button();
+            this.btnPractice = new Button();
             this.lblMessage = new Label();
             this.panelTask = new Panel();
             this.panelTop.SuspendLayout();
@@ -196,6 +258,7 @@ namespace RenmeTix.WorkBench.RibbonForm
             this.panelTop.Controls.Add(this.lblNoSkills);
             this.panelTop.Controls.Add(this.btnEntry);
             this.panelTop.Controls.Add(this.btnCheck);
+            this.panelTop.Controls.Add(this.btnPractice);
             this.panelTop.Controls.Add(this.lblMessage);
             this.panelTop.Dock = DockStyle.Top;
             this.panelTop.Name = "panelTop";
@@ -245,6 +308,14 @@ namespace RenmeTix.WorkBench.RibbonForm
             this.btnCheck.Size = new Size(80, 30);
             this.btnCheck.Text = Resources.Resources.GetMessage("WorkBench_lblCheck_Text");
             this.btnCheck.Click += new EventHandler(this.btnCheck_Click);
+            // 
+            // btnPractice
+            // 
+            this.btnPractice.Location = new Point(184, 50);
+            this.btnPractice.Name = "btnPractice";
+            this.btnPractice.Size = new Size(80, 30);
+            this.btnPractice.Text = Resources.Resources.GetMessage("lblTraining");
+            this.btnPractice.Click += new EventHandler(this.btnPractice_Click);
             // 
             // lblMessage
             // 

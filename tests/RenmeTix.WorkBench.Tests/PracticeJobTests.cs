@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DRANOZA.User.Client.Model;
+using MINOLIA.BANK.Core.Model;
+using RenmeTix.WorkBench.Controls;
+using RenmeTix.WorkBench.RibbonForm;
+using Xunit;
+
+namespace RenmeTix.WorkBench.Tests
+{
+    public class PracticeJobTests
+    {
+        [Fact]
+        public void PracticeButtonGivesThePracticeTasksInTurnUntilThereIsNone()
+        {
+            Driver.StartServer();
+            UserHelper.UserName = "entry1";
+            UserHelper.UserInfo = new UserInfo { UserName = "entry1", Name = "张三" };
+            DataCenter dataCenter = new DataCenter();
+            dataCenter.Show();
+            Driver.Find<Button>(dataCenter, "btnPractice").PerformClick();
+
+            TestEntryUC first = Driver.Find<TestEntryUC>(dataCenter);
+            Assert.Equal("IssueDate", first.CurrentField.Name);
+            foreach (string value in new[] { "20230101", "5000", "abc123" })
+            {
+                Driver.Enter(first.txtEntryValue, value);
+            }
+            Application.DoEvents();
+
+            TestEntryUC second = Driver.Find<TestEntryUC>(dataCenter);
+            Assert.Equal("AccountNo", second.CurrentField.Name);
+            Driver.Enter(second.txtEntryValue, "6222");
+            Driver.Enter(second.txtEntryValue, "1");
+            Assert.Equal("CNY", second.txtEntryValue.Text);
+            Driver.Press(second.txtEntryValue, Keys.Return);
+            Application.DoEvents();
+
+            Assert.Null(Driver.Find<TestEntryUC>(dataCenter));
+            Assert.Equal("当前没有可分配的任务。", Driver.Find<Label>(dataCenter, "lblMessage").Text);
+            dataCenter.Dispose();
+        }
+
+        [Fact]
+        public void PracticeKeepsTheTypedValueAsTheDefaultAndRefusesAValueAgainstTheRuleWithoutAsking()
+        {
+            List<Field> fields = new List<Field>
+            {
+                new Field { Name = "Purpose", FieldType = FieldType.Other, Regex = "^[^0-9]*$<<&>>N,N", RegexDescription = "不合规则", Cells = new List<Cell> { new Cell { Value = "ocr" } } },
+                new Field { Name = "Code", FieldType = FieldType.Letter, CharCaseing = CharCaseing.Upper, DefaultValue = "ab", Cells = new List<Cell> { new Cell() } }
+            };
+            TestEntryUC practice = Driver.Shown(new TestEntryUC(new EntryTask { CaseForm = new CaseForm(), EntryField = fields }));
+            Driver.Enter(practice.txtEntryValue, "pay 1");
+            Assert.Equal(0, practice.FieldIndex);
+            Assert.Equal("不合规则", practice.lblTips.Text);
+            practice.txtEntryValue.Text = "";
+            Driver.Enter(practice.txtEntryValue, "pay");
+            Assert.Equal(1, practice.FieldIndex);
+            Assert.Equal("ab", practice.txtEntryValue.Text);
+            Driver.Enter(practice.txtEntryValue, "c1");
+            Assert.Equal(new[] { "pay", "C" }, fields.Select(f => f.DefaultValue));
+            Assert.Equal("ocr", fields[0].Cells[0].Value);
+        }
+    }
+}
