@@ -27,7 +27,7 @@ namespace RenmeTix.WorkBench.Tests
             {
                 Driver.Enter(first.txtEntryValue, value);
             }
-            Application.DoEvents();
+            Driver.Settle();
 
             TestEntryUC second = Driver.Find<TestEntryUC>(dataCenter);
             Assert.Equal("AccountNo", second.CurrentField.Name);
@@ -35,7 +35,7 @@ namespace RenmeTix.WorkBench.Tests
             Driver.Enter(second.txtEntryValue, "1");
             Assert.Equal("CNY", second.txtEntryValue.Text);
             Driver.Press(second.txtEntryValue, Keys.Return);
-            Application.DoEvents();
+            Driver.Settle();
 
             Assert.Null(Driver.Find<TestEntryUC>(dataCenter));
             Assert.Equal("当前没有可分配的任务。", Driver.Find<Label>(dataCenter, "lblMessage").Text);
