@@ -92,6 +92,28 @@ namespace RenmeTix.WorkBench.Tests
         }
 
         [Fact]
+        public void EachFieldShowsItsOwnOptionsAndAnEmptyDateReadBackAndKeepsItsRuleCodes()
+        {
+            Field kind = Field(FieldType.CheckBox);
+            kind.LstFieldTypeValue = new List<string> { "支票", "汇票", "本票" };
+            kind.LstRuleCode = new List<string> { "R1" };
+            Field channel = Field(FieldType.CheckBox);
+            channel.LstFieldTypeValue = new List<string> { "柜台", "网银" };
+            EntryTask task = Task(kind, channel, Field(FieldType.Date), Field(FieldType.Date));
+            EntryUC entryUC = Keying(task);
+            Panel options = Driver.Find<Panel>(entryUC, "panelCheckBox");
+            Driver.Enter(entryUC.txtEntryValue, "1");
+            Assert.Equal(new[] { "1. 柜台", "2. 网银" }, options.Controls.OfType<CheckBox>().Select(c => c.Text));
+            Assert.Equal(new[] { "R1" }, task.EntryField[0].LstRuleCode);
+
+            Driver.Enter(entryUC.txtEntryValue, "2");
+            Assert.Empty(options.Controls);
+            Driver.Enter(entryUC.txtEntryValue, "20240131");
+            Driver.Type(entryUC.txtEntryValue, "2");
+            Assert.Equal("", Driver.Find<TextBox>(entryUC, "txtDisplay").Text);
+        }
+
+        [Fact]
         public void AmountsAreKeyedInFenAndShownInChineseCapitals()
         {
             EntryUC entryUC = Keying(Task(Field(FieldType.Amount)));

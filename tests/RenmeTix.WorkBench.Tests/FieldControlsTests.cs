@@ -141,5 +141,26 @@ namespace RenmeTix.WorkBench.Tests
             ctrl(Keys.D);
             Assert.Equal(new[] { "ABC|5", "ABC|5" }, rows());
         }
+
+        [Fact]
+        public void AFullCellMovesOnAfterACtrlShortcut()
+        {
+            var fields = new List<EntryFieldInfo> { Info(FieldType.Letter, maxLength: 2) };
+            var grid = Driver.Shown(new GridViewWithKeyDown());
+            grid.Fields = fields;
+            grid.Tag = fields;
+            grid.Rows.Add();
+            grid.Focus();
+            int moved = 0;
+            grid.NotifySwitchFocus += (s, e) => moved++;
+
+            grid.CurrentCell = grid[0, 0];
+            grid.BeginEdit(true);
+            var cell = (TextBox)grid.EditingControl;
+            Driver.Press(cell, Keys.Control | Keys.Y);
+            Driver.Press(cell, Keys.ControlKey);
+            Driver.Type(cell, "ab");
+            Assert.Equal(1, moved);
+        }
     }
 }

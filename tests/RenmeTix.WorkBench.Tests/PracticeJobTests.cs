@@ -43,6 +43,27 @@ namespace RenmeTix.WorkBench.Tests
         }
 
         [Fact]
+        public void EachPracticeFieldShowsItsOwnOptionsAndAnEmptyDateReadBack()
+        {
+            List<Field> fields = new List<Field>
+            {
+                new Field { FieldType = FieldType.CheckBox, LstFieldTypeValue = new List<string> { "支票", "汇票", "本票" } },
+                new Field { FieldType = FieldType.CheckBox, LstFieldTypeValue = new List<string> { "柜台", "网银" } },
+                new Field { FieldType = FieldType.Date },
+                new Field { FieldType = FieldType.Date }
+            };
+            fields.ForEach(f => f.Cells = new List<Cell> { new Cell() });
+            TestEntryUC practice = Driver.Shown(new TestEntryUC(new EntryTask { CaseForm = new CaseForm(), EntryField = fields }));
+            Panel options = Driver.Find<Panel>(practice, "panelCheckBox");
+            Driver.Enter(practice.txtEntryValue, "1");
+            Assert.Equal(new[] { "1. 柜台", "2. 网银" }, options.Controls.OfType<CheckBox>().Select(c => c.Text));
+            Driver.Enter(practice.txtEntryValue, "2");
+            Driver.Enter(practice.txtEntryValue, "20240131");
+            Driver.Type(practice.txtEntryValue, "2");
+            Assert.Equal("", Driver.Find<TextBox>(practice, "txtDisplay").Text);
+        }
+
+        [Fact]
         public void PracticeKeepsTheTypedValueAsTheDefaultAndRefusesAValueAgainstTheRuleWithoutAsking()
         {
             List<Field> fields = new List<Field>

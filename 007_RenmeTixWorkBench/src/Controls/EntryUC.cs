@@ -27,7 +27,7 @@ namespace RenmeTix.WorkBench.Controls
 
         /// <summary>
         /// Chinese capital form of the date typed so far. It is kept between key presses, so a
-        /// partial entry keeps showing the last value it built.
+        /// partial entry keeps showing the last value it built; each new field starts it empty.
         /// </summary>
         private string dateUpper = string.Empty;
 
@@ -192,6 +192,7 @@ namespace RenmeTix.WorkBench.Controls
             {
                 this.txtEntryValue.Text = string.Empty;
                 this.txtDisplay.Text = string.Empty;
+                dateUpper = string.Empty;
                 this.lblFieldName.Text = Resources.Resources.GetCurrentCultureString(intialField.Caption) + ":" + Resources.Resources.GetCurrentCultureString(intialField.Description);
                 this.lblFieldName.Size = new System.Drawing.Size(txtDisplay.Width, 35);
                 this.lblField2.Text = Resources.Resources.GetCurrentCultureString(intialField.Caption) + ":";
@@ -227,6 +228,7 @@ namespace RenmeTix.WorkBench.Controls
                 // MaxLength stays, but it cannot grow any further.
                 this.txtEntryValue.MaxLength = intialField.MaxLength;
                 panelCheckBox.Visible = false;//是否展示checkBox选项值
+                panelCheckBox.Controls.Clear();
                 if (intialField.FieldType.Equals(FieldType.CheckBox))
                 {
                     InitialCheckBox(intialField);//对checkBox控件进行赋值
@@ -235,7 +237,7 @@ namespace RenmeTix.WorkBench.Controls
         }
 
         /// <summary>
-        /// Adds one numbered check box per option, 50 pixels apart, starting at "1. ". Nothing here
+        /// Adds one numbered check box per option, 50 pixels apart, starting at "1. ". InitialUI
         /// removes the boxes added for an earlier field.
         /// </summary>
         private void InitialCheckBox(Field intialField)
@@ -666,7 +668,7 @@ namespace RenmeTix.WorkBench.Controls
                 IsOCR = CurrentField.IsOCR,
                 IsTips = CurrentField.IsTips,
                 LstFieldTypeValue = CurrentField.LstFieldTypeValue,
-                LstRuleCode = CurrentField.LstFieldTypeValue,
+                LstRuleCode = CurrentField.LstRuleCode,
                 MaxLength = CurrentField.MaxLength,
                 MinLength = CurrentField.MinLength,
                 Regex = CurrentField.Regex,

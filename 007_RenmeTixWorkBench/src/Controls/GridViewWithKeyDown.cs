@@ -959,10 +959,9 @@ namespace RenmeTix.WorkBench.Controls
                         }
                     }
                 }
-                // The flag is cleared only when the shortcut letter is released after Ctrl. If
-                // Ctrl is still held, the Ctrl branch above handles the release and the flag stays
-                // set.
-                if (IsControlKeyDown && (e.KeyCode == Keys.I || e.KeyCode == Keys.D || e.KeyCode == Keys.Y || e.KeyCode == Keys.U || e.KeyCode == Keys.P || e.KeyCode == Keys.B))
+                // The flag is cleared when Ctrl is released, or when the shortcut letter is released
+                // after Ctrl.
+                if (IsControlKeyDown && (e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.I || e.KeyCode == Keys.D || e.KeyCode == Keys.Y || e.KeyCode == Keys.U || e.KeyCode == Keys.P || e.KeyCode == Keys.B))
                 {
                     IsControlKeyDown = false;
                 }

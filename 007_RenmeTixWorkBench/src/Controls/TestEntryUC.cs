@@ -160,6 +160,7 @@ namespace RenmeTix.WorkBench.Controls
             {
                 txtEntryValue.Text = string.Empty;
                 txtDisplay.Text = string.Empty;
+                dateUpper = string.Empty;
                 this.lblFieldName.Text = Resources.Resources.GetCurrentCultureString(intialField.Caption) + ":" + Resources.Resources.GetCurrentCultureString(intialField.Description);
                 this.lblFieldName.Size = new Size(this.txtDisplay.Width, 35);
                 lblField2.Text = Resources.Resources.GetCurrentCultureString(intialField.Caption) + ":";
@@ -196,6 +197,7 @@ namespace RenmeTix.WorkBench.Controls
                 // them.
                 this.txtEntryValue.MaxLength = intialField.MaxLength;
                 this.panelCheckBox.Visible = false;
+                this.panelCheckBox.Controls.Clear();
 
                 if (intialField.FieldType.Equals(FieldType.CheckBox))
                 {
@@ -225,8 +227,6 @@ namespace RenmeTix.WorkBench.Controls
                     // The boxes are stacked 50 pixels apart from y = 10, and each is numbered from
                     // 1 so that number can be shown beside the option.
                     cb.Location = new System.Drawing.Point(10, 10 + i);
-                    // The existing checkboxes are not removed, so every checkbox field adds
-                    // another set to the panel.
                     this.panelCheckBox.Controls.Add(cb);
                     i += 50;
                     j++;
@@ -583,8 +583,8 @@ namespace RenmeTix.WorkBench.Controls
                 DisplayError(Resources.Resources.GetMessage("Msg_Exception_Date_Error"));
                 result = false;
             }
-            // dateUpper keeps its last value, so on any length other than 4, 6 or 8, and after an
-            // invalid eight-digit entry, the read-back still shows the previous uppercase date.
+            // dateUpper keeps its last value within a field, so on any length other than 4, 6 or 8,
+            // and after an invalid eight-digit entry, the read-back still shows the field's last uppercase date.
             txtDisplay.Text = Resources.Resources.GetCurrentCultureString(dateUpper);
             return result;
         }
