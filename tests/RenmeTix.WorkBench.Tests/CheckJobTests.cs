@@ -94,11 +94,13 @@ namespace RenmeTix.WorkBench.Tests
             MultiFieldCheckControl check = Driver.Shown(new MultiFieldCheckControl(task, null));
             int submitted = 0;
             check.SubmitTaskEvent += () => submitted++;
+            FieldEntryControlCheck first = check.txtResult;
 
             Press(check, Keys.Return, "20241301");
             Assert.Equal(0, check.FieldIndex);
             check.txtResult.Text = "";
             Press(check, Keys.Return, "20240115");
+            Assert.True(first.IsDisposed);
             Press(check, Keys.Return, "AB1");
             Assert.Equal("不合规则", Driver.Find<Label>(check, "lblTips").Text);
             Driver.Settle();

@@ -138,6 +138,7 @@ namespace RenmeTix.WorkBench.Tests
 
             Driver.Enter(entryUC.txtEntryValue, "A1");
             Assert.Equal(1, entryUC.FieldIndex);
+            Assert.Equal("", task.EntryField[1].Cells[0].Value);
             entryUC.txtEntryValue.Text = "";
             Driver.Enter(entryUC.txtEntryValue, "AB");
             Assert.Equal(2, entryUC.FieldIndex);
@@ -151,6 +152,8 @@ namespace RenmeTix.WorkBench.Tests
             Driver.Press(entryUC.txtEntryValue, Keys.Return);
             Assert.Equal(3, entryUC.FieldIndex);
             Assert.Equal(new[] { "ABC", "AB", "pay 1" }, task.EntryField.Take(3).Select(f => f.Cells[0].Value));
+            entryUC.InitEntryUC(Task(Field(FieldType.Amount)));
+            Assert.Equal("Amount", entryUC.CurrentField.Name);
         }
 
         [Theory]

@@ -148,9 +148,9 @@ namespace RenmeTix.WorkBench.Controls
                     if (null != entryTask.CaseForm)
                     {
                         validatePass = true;
-                        // The clone is built only once. A later call with another task reuses the
-                        // existing ListField, so its count still limits how far FieldIndex can
-                        // advance.
+                        // Each task gets its own clone; the one built for an earlier task is
+                        // dropped here.
+                        ListField = null;
                         if (ListField == null || ListField.Count == 0)
                         {
                             CloneField(entryTask);
@@ -280,7 +280,7 @@ namespace RenmeTix.WorkBench.Controls
                 }
                 try
                 {
-                    if (this.txtEntryValue.Text.Length == 0)
+                    if (this.txtEntryValue.Text.Trim().Length == 0)
                     {
                         DisplayError(Resources.Resources.GetMessage("Msg_Exception_FieldSubmitEmpty_Error"));
                     }
@@ -314,9 +314,9 @@ namespace RenmeTix.WorkBench.Controls
                             if (FieldIndex < ListField.Count)
                             {
                                 log.Error("处理下个字段任务");
-                                // From now on the task's own field object becomes current, not the
-                                // clone, so later edits go straight to the task.
-                                CurrentField = currentTask.EntryField[FieldIndex];
+                                // The next clone becomes current, so a value reaches the task only
+                                // through FillFieldValue once it passes.
+                                CurrentField = ListField[FieldIndex];
                                 InitialUI(CurrentField);
                             }
                         }

@@ -277,8 +277,8 @@ namespace RenmeTix.WorkBench.Controls
         }
 
         /// <summary>
-        /// A new entry control is built for each field shown. Clearing panelResult detaches the
-        /// previous one before the new one is added.
+        /// A new entry control is built for each field shown. The previous one is disposed, which
+        /// also detaches it from panelResult, before the new one is added.
         /// </summary>
         private void InitEntryFieldControl(Field initialField)
         {
@@ -307,6 +307,7 @@ namespace RenmeTix.WorkBench.Controls
             };
             // CatchHost is the panel where the entry control can place helper controls. The
             // Disposed handler uses it to remove the control named "querylb".
+            if (txtResult != null) txtResult.Dispose();
             txtResult = new FieldEntryControlCheck(fieldInfo) { CatchHost = panelEntryContainer };
             txtResult.Disposed += txtResult_Disposed;
             txtResult.NotifySwitchFocus += txtResult_NotifySwitchFocus;

@@ -111,8 +111,9 @@ namespace RenmeTix.WorkBench.Controls
                     {
                         validatePass = true;
 
-                        // The working copy is built only once; a later task reuses the existing
-                        // ListField as long as it has entries.
+                        // Each task gets its own working copy; the one built for an earlier task
+                        // is dropped here.
+                        ListField = null;
                         if (ListField == null || ListField.Count == 0)
                         {
                             CloneField(entryTask);
@@ -146,9 +147,9 @@ namespace RenmeTix.WorkBench.Controls
             string displayOCR=string.Empty;
             try
             {
-                // A missing DisplayOCR key gives null rather than an exception, and the ToUpper
-                // call below then throws.
-                displayOCR = ConfigurationManager.AppSettings["DisplayOCR"];
+                // A missing DisplayOCR key gives null rather than an exception, so it falls back
+                // to "N".
+                displayOCR = ConfigurationManager.AppSettings["DisplayOCR"] ?? "N";
             }
             catch (Exception ex)
             {
@@ -259,7 +260,7 @@ namespace RenmeTix.WorkBench.Controls
 
                 try
                 {
-                    if (txtEntryValue.Text.Length == 0)
+                    if (txtEntryValue.Text.Trim().Length == 0)
                     {
                         DisplayError(Resources.Resources.GetMessage("Msg_Exception_FieldSubmitEmpty_Error"));
                         return;
@@ -306,10 +307,9 @@ namespace RenmeTix.WorkBench.Controls
                         if (FieldIndex < ListField.Count)
                         {
                             log.Error("处理下个字段任务");
-                            // After the first field, the next field is taken straight from the
-                            // task's EntryField rather than from the ListField copy, so any later
-                            // edits go to that object.
-                            CurrentField = currentTask.EntryField[FieldIndex];
+                            // The next field is taken from the ListField copy, so a typed value
+                            // reaches the task only through FillFieldValue once it passes.
+                            CurrentField = ListField[FieldIndex];
                             InitialUI(CurrentField);
                         }
                     }
