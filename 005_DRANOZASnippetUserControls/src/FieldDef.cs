@@ -32,12 +32,12 @@ namespace DRANOZA.Snippet.UserControls
         private string _id = string.Empty;
 
         /// <summary>
-        /// Reads and writes the same backing field as id, so setting one changes the other.
+        /// OCR识别结果
         /// </summary>
         public string OCRResult
         {
-            get { return _id; }
-            set { _id = value; }
+            get { return ocrResult; }
+            set { ocrResult = value; }
         }
         /// <summary>
         /// 字段名(不带表单区域名)
@@ -470,8 +470,8 @@ namespace DRANOZA.Snippet.UserControls
 
         /// <summary>
         /// Tests one character against the field type, comparing it in upper case. Types that
-        /// reject it still accept characters listed in IncludeInfo, except the Regex type, which
-        /// returns before that step.
+        /// reject it still accept characters listed in IncludeInfo (looked up as typed), except the
+        /// Regex type, which returns before that step.
         /// </summary>
         public bool IsValaidChar(char ch)
         {
@@ -524,7 +524,7 @@ namespace DRANOZA.Snippet.UserControls
                 case FieldType.Other: isValaid = true; break;
                 case FieldType.BankCode: isValaid = true; break;
             }
-            if (!isValaid) isValaid = CheckIncludeChar(c);
+            if (!isValaid) isValaid = CheckIncludeChar(ch);
 
             return isValaid;
         }

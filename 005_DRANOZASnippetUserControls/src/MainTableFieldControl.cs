@@ -62,7 +62,7 @@ namespace DRANOZA.Snippet.UserControls
             }
             set
             {
-                label.Text = Resources.Resources.GetCurrentCultureString(value);
+                lblName.Text = Resources.Resources.GetCurrentCultureString(value) + ":";
                 caption = value;
             }
         }
@@ -289,9 +289,9 @@ namespace DRANOZA.Snippet.UserControls
         protected override bool ProcessDialogKey(Keys keyData)
         {
             // Enter goes to TextBoxEnter when one is attached and the field is not AutoSource, or
-            // is EC entry; otherwise Enter becomes Tab and moves to the next control. Reads
-            // FieldDef without a null check.
-            if (keyData == Keys.Return && (FieldDef.TipsShowStyle != "AutoSource" || FieldDef.EntryType == EntryType.EC) && TextBoxEnter != null)
+            // is EC entry (or has no FieldDef); otherwise Enter becomes Tab and moves to the next
+            // control.
+            if (keyData == Keys.Return && (FieldDef == null || FieldDef.TipsShowStyle != "AutoSource" || FieldDef.EntryType == EntryType.EC) && TextBoxEnter != null)
             {
                 TextBoxEnter(this, new KeyEventArgs(keyData));
             }
@@ -324,18 +324,18 @@ namespace DRANOZA.Snippet.UserControls
         {
             if (PopFrameDataSource != null)
             {
-                PopTip tip = new PopTip(PopFrameDataSource);
-                if (tip.ShowDialog() == DialogResult.OK)
-                    PopSelectRowIndex = tip.SelectRowIndex;
+                using (PopTip tip = new PopTip(PopFrameDataSource))
+                    if (tip.ShowDialog() == DialogResult.OK)
+                        PopSelectRowIndex = tip.SelectRowIndex;
             }
             return PopSelectRowIndex;
         }
         public void PopKeyFieldCheckForm()
         {
-            KeyFieldCheckForm checkForm = new KeyFieldCheckForm(this);
-            if (checkForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-            {
-            }
+            using (KeyFieldCheckForm checkForm = new KeyFieldCheckForm(this))
+                if (checkForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                }
         }
     }
 }

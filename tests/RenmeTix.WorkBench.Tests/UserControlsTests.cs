@@ -35,7 +35,7 @@ namespace RenmeTix.WorkBench.Tests
         }
 
         [Fact]
-        public void FieldDefCharRules()
+        public void FieldDefCharRulesAndOcrResult()
         {
             var field = new FieldDef { FieldType = FieldType.Date, IncludeInfo = "/" };
             Assert.True(field.IsValaidChar('1') && field.IsValaidChar('/'));
@@ -48,6 +48,10 @@ namespace RenmeTix.WorkBench.Tests
             field.Regex = "[0-9]<<&>>Y";
             Assert.True(field.IsValaidChar('a'));
             Assert.False(field.IsValaidChar('1'));
+            field.id = "F1";
+            field.OCRResult = "123";
+            Assert.Equal("F1", field.id);
+            Assert.Equal("123", field.OCRResult);
         }
 
         [Fact]
@@ -71,6 +75,11 @@ namespace RenmeTix.WorkBench.Tests
             Assert.Equal("日期格式错误", Driver.Error(typeof(MainTableFieldControl), payee));
             payee.Text = "20240229";
             Assert.True(Driver.Validating(payee.textBox));
+
+            var bare = Driver.Shown(new MainTableFieldControl());
+            bare.TextBoxEnter += (s, e) => entered++;
+            Driver.DialogEnter(bare);
+            Assert.Equal(2, entered);
         }
 
         [Fact]

@@ -514,7 +514,7 @@ namespace RenmeTix.WorkBench.Controls
             }
             set
             {
-                label.Text = value.GetCurrentCultureString();
+                lblName.Text = value.GetCurrentCultureString() + ":";
                 caption = value;
 
 

@@ -131,7 +131,7 @@ namespace RenmeTix.WorkBench.Controls
             }
             set
             {
-                label.Text = Resources.Resources.GetCurrentCultureString(value);
+                lblName.Text = Resources.Resources.GetCurrentCultureString(value) + ":";
                 caption = value;
             }
         }

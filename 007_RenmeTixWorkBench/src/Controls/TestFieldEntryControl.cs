@@ -147,7 +147,7 @@ namespace RenmeTix.WorkBench.Controls
             get { return caption; }
             set
             {
-                label.Text = Resources.Resources.GetCurrentCultureString(value);
+                lblName.Text = Resources.Resources.GetCurrentCultureString(value) + ":";
                 caption = value;
             }
         }
