@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace MINOLIA.BANK.Common
@@ -40,6 +41,7 @@ namespace MINOLIA.BANK.Common
                 MemoryStream memStream = new MemoryStream(pBytes);
                 memStream.Position = 0;
                 BinaryFormatter binFormatter = new BinaryFormatter();
+                binFormatter.Binder = new LocalTypeBinder();
                 newOjb = binFormatter.Deserialize(memStream);
                 memStream.Close();
             }
@@ -83,6 +85,7 @@ namespace MINOLIA.BANK.Common
                 MemoryStream memStream = new MemoryStream(Decompress(pBytes));
                 memStream.Position = 0;
                 BinaryFormatter binFormatter = new BinaryFormatter();
+                binFormatter.Binder = new LocalTypeBinder();
                 newOjb = binFormatter.Deserialize(memStream);
                 memStream.Close();
             }
@@ -133,6 +136,31 @@ namespace MINOLIA.BANK.Common
             }
             outZStream.Close();
             return outMemoryStream.ToArray();
+        }
+
+        /// <summary>
+        /// 反序列化只接受本程序的类型及其用到的基础类型和泛型集合，其他类型一律拒绝
+        /// </summary>
+        private class LocalTypeBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, true);
+                if (!IsLocalType(type))
+                    throw new SerializationException("不允许反序列化的类型: " + type.FullName);
+                return type;
+            }
+
+            private static bool IsLocalType(Type type)
+            {
+                if (type.HasElementType)
+                    return IsLocalType(type.GetElementType());
+                string assembly = type.Assembly.GetName().Name;
+                bool local = assembly.StartsWith("MINOLIA.") || assembly.StartsWith("DRANOZA.") || assembly.StartsWith("RenmeTix.")
+                    || type.Assembly == typeof(object).Assembly
+                    && (type.Namespace == "System" && (type.IsValueType || type == typeof(string)) || type.Namespace == "System.Collections.Generic");
+                return local && Array.TrueForAll(type.GetGenericArguments(), IsLocalType);
+            }
         }
     }
 }

@@ -27,7 +27,7 @@ namespace MINOLIA.BANK.Common
 
         public static DateTime? ConvertToDateTime2(object obj)
         {
-            if (obj == null)
+            if (obj == null || obj.ToString().Length < 4)
                 return null;
 
             string s = obj.ToString();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using MINOLIA.BANK.Common;
 using MINOLIA.BANK.Core.Model;
 using Xunit;
@@ -9,12 +10,18 @@ namespace RenmeTix.WorkBench.Tests
     public class CommonTests
     {
         [Fact]
-        public void SerializeHelperRoundTripsAndPassesNullThrough()
+        public void SerializeHelperRoundTripsRefusesForeignTypesAndPassesNullThrough()
         {
             var list = new List<string> { "甲", "乙" };
             Assert.Equal(list, (List<string>)SerializeHelper.DeserializeObject(SerializeHelper.SerializeObject(list)));
             Assert.Equal(list, (List<string>)SerializeHelper.DeserializeObjectGZip(SerializeHelper.SerializeObjectGZip(list)));
             Assert.Equal(list, SerializeHelper.BytesToJsonToObject<List<string>>(SerializeHelper.ObjectToJsonToBytes(list)));
+            var field = new Field { Name = "金额", FieldType = FieldType.Amount, LstRuleCode = list };
+            Assert.Equal(list, ((Field)SerializeHelper.DeserializeObject(SerializeHelper.SerializeObject(field))).LstRuleCode);
+            Assert.Equal(FieldType.Amount, ((Field)SerializeHelper.DeserializeObjectGZip(SerializeHelper.SerializeObjectGZip(field))).FieldType);
+            var foreign = new Uri("http://127.0.0.1/");
+            Assert.Throws<SerializationException>(() => SerializeHelper.DeserializeObject(SerializeHelper.SerializeObject(foreign)));
+            Assert.Throws<SerializationException>(() => SerializeHelper.DeserializeObjectGZip(SerializeHelper.SerializeObjectGZip(foreign)));
 
             byte[] data = new byte[100000];
             data[99999] = 7;
@@ -37,6 +44,8 @@ namespace RenmeTix.WorkBench.Tests
             Assert.Equal(new DateTime(2024, 3, 15), StringHelper.ConvertToDateTime2(20240315));
             Assert.Null(StringHelper.ConvertToDateTime2("20241332"));
             Assert.Null(StringHelper.ConvertToDateTime2(null));
+            Assert.Null(StringHelper.ConvertToDateTime2(DBNull.Value));
+            Assert.Null(StringHelper.ConvertToDateTime2("202"));
 
             foreach (object empty in new object[] { DBNull.Value, null })
             {
