@@ -49,10 +49,12 @@ namespace RenmeTix.WorkBench.Utility
         /// <returns></returns>
         public static Task<T> GetResponse<T>(Task<HttpResponseMessage> t)
         {
-            // FromCurrentSynchronizationContext throws when the thread has no context. This
-            // replaces any context the calling thread already had.
+            // FromCurrentSynchronizationContext throws when the thread has no context. The
+            // calling thread's own context is put back once the scheduler is made.
+            SynchronizationContext previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
             TaskScheduler scheduler = TaskScheduler.FromCurrentSynchronizationContext();
+            SynchronizationContext.SetSynchronizationContext(previous);
 
             // A failed request yields default(T) instead of an exception, so first wait for the
             // request to finish (WaitAny does not throw). Reading Exception marks it observed.

@@ -5,6 +5,7 @@ using System.Net.Security;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using RenmeTix.WorkBench.ManagementService;
 using RenmeTix.WorkBench.Utility;
@@ -65,7 +66,7 @@ namespace RenmeTix.WorkBench.Tests
         }
 
         [Fact]
-        public void GetResponseReadsJsonAndGivesDefaultForAFailedRequest()
+        public void GetResponseReadsJsonGivesDefaultForAFailedRequestAndKeepsTheCallersContext()
         {
             string url = "http://127.0.0.1:" + FreePort() + "/";
             var listener = new HttpListener();
@@ -95,6 +96,12 @@ namespace RenmeTix.WorkBench.Tests
                 Assert.Null(HttpClientHelper.GetResponse<UtilityReply>(helper.client.GetAsync(url + "missing")).Result);
                 string closed = "http://127.0.0.1:" + FreePort() + "/ok";
                 Assert.Null(HttpClientHelper.GetResponse<UtilityReply>(helper.client.GetAsync(closed)).Result);
+
+                SynchronizationContext outer = SynchronizationContext.Current, context = new SynchronizationContext();
+                SynchronizationContext.SetSynchronizationContext(context);
+                Assert.Equal("甲", HttpClientHelper.GetResponse<UtilityReply>(helper.client.GetAsync(url + "ok")).Result.Name);
+                Assert.Same(context, SynchronizationContext.Current);
+                SynchronizationContext.SetSynchronizationContext(outer);
             }
             finally
             {
