@@ -48,14 +48,16 @@ namespace MINOLIA.BANK.Core.Model
             get { return fields; }
             // Each field in a newly assigned list is stamped with the section's current name.
             // Reassigning the same list instance skips the stamping. Fields added to the list
-            // later, or a later change to Name, do not update SectionName.
+            // later, or a later change to Name, do not update SectionName. While the name is
+            // still null (the data contract serializer reads Fields before Name) the fields keep
+            // the SectionName they were read with.
             set
             {
                 if (fields != value)
                 {
                     fields = value;
                     // A null list is accepted and stored without being walked.
-                    if (fields != null)
+                    if (fields != null && name != null)
                     {
                         foreach (Field f in fields)
                         {
@@ -69,7 +71,7 @@ namespace MINOLIA.BANK.Core.Model
         /// <summary>
         /// 区域页面上的位置
         /// </summary>
-        [XmlAttribute]
+        [XmlElement]
         [DisplayName("区域位置信息")]
         [DataMember]
         public Position SecPosition

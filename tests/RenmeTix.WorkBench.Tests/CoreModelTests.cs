@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
 using MINOLIA.BANK.Core.Model;
 using Xunit;
 
@@ -54,6 +58,22 @@ namespace RenmeTix.WorkBench.Tests
             position.SetEmpty();
             Assert.Equal(new[] { 0, 0, 0, 0, 5, 6 },
                 new[] { position.Left, position.Top, position.Width, position.Height, position.PageIndex, position.FileIndex });
+        }
+
+        [Fact]
+        public void SectionSerializesAsXmlAndThroughDataContractKeepsItsFieldsSectionName()
+        {
+            var section = new Section { Name = "A", SecPosition = new Position { Left = 7 }, Fields = new List<Field> { new Field { Name = "B" } } };
+            var xml = new StringWriter();
+            new XmlSerializer(typeof(Section)).Serialize(xml, section);
+            var read = (Section)new XmlSerializer(typeof(Section)).Deserialize(new StringReader(xml.ToString()));
+            Assert.Equal(new object[] { "A", 7, "A" }, new object[] { read.Name, read.SecPosition.Left, read.Fields[0].SectionName });
+
+            var contract = new DataContractSerializer(typeof(Section));
+            var stream = new MemoryStream();
+            contract.WriteObject(stream, section);
+            stream.Position = 0;
+            Assert.Equal("A", ((Section)contract.ReadObject(stream)).Fields[0].SectionName);
         }
     }
 }
