@@ -159,7 +159,8 @@ namespace DRANOZA.Snippet.Client.Model
 
         /// <summary>
         /// Builds a table with an int "Order" primary key and one string column named after the
-        /// field, with one row per cell.
+        /// field, with one row per cell Order; of cells sharing an Order the later one's value is
+        /// kept.
         /// </summary>
         public DataTable GetTable(FieldInfo f)
         {
@@ -177,10 +178,11 @@ namespace DRANOZA.Snippet.Client.Model
             //创建行
             foreach (CellInfo c in f.Cells)
             {
-                DataRow dr = dt.NewRow();
+                DataRow dr = dt.Rows.Find(c.Order) ?? dt.NewRow();
                 dr["Order"] = c.Order;
                 dr[f.FieldName] = c.Value;
-                dt.Rows.Add(dr);
+                if (dr.RowState == DataRowState.Detached)
+                    dt.Rows.Add(dr);
             }
             return dt;
         }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
+using System.Xml.Serialization;
 using DRANOZA.Snippet.Client.Model;
 using DRANOZA.Snippet.Client.Model.SnippetDef;
 using Xunit;
@@ -83,6 +85,11 @@ namespace RenmeTix.WorkBench.Tests
             Assert.Equal(new[] { "Order", "B", "A" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(new object[] { 1, "b1", "a1" }, table.Rows[0].ItemArray);
             Assert.Equal(new object[] { 2, DBNull.Value, "a2" }, table.Rows[1].ItemArray);
+
+            var twice = new FieldInfo { FieldName = "C" };
+            twice.InsertCell(new CellInfo { Value = "c1" }, 0);
+            twice.InsertCell(new CellInfo { Value = "c2" }, 1);
+            Assert.Equal(new object[] { 0, "c2" }, snippet.GetTable(twice).Rows.Cast<DataRow>().Single().ItemArray);
         }
 
         [Fact]
@@ -104,6 +111,12 @@ namespace RenmeTix.WorkBench.Tests
             def.GenerateSnippetFields(snippet);
             def.GenerateSnippetFields(snippet);
             Assert.Equal(new[] { "NAME", "Amt", "Qty" }, snippet.Fields.Select(f => f.FieldName));
+
+            def.SecPosition = new PositionDef { Left = 7 };
+            var xml = new StringWriter();
+            new XmlSerializer(typeof(SnippetDef)).Serialize(xml, def);
+            var read = (SnippetDef)new XmlSerializer(typeof(SnippetDef)).Deserialize(new StringReader(xml.ToString()));
+            Assert.Equal(new object[] { "S01", 7, 3 }, new object[] { read.Code, read.SecPosition.Left, read.FieldDefs.Count });
         }
 
         [Fact]

@@ -119,7 +119,7 @@ namespace DRANOZA.Snippet.Client.Model.SnippetDef
         /// <summary>
         /// 位置信息
         /// </summary>
-        [XmlAttribute]
+        [XmlElement]
         [DisplayName(@"区域位置信息")]
         [DataMember]
         public PositionDef SecPosition
