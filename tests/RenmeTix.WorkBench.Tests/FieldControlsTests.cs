@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -135,6 +136,7 @@ namespace RenmeTix.WorkBench.Tests
                 .Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | key) });
             ctrl(Keys.Y);
             Assert.Equal(new[] { "ABC|5", "ABC|5" }, rows());
+            Assert.Equal(2, fields[1].Cells.Count);
             ctrl(Keys.I);
             Assert.Equal(new[] { "|", "ABC|5", "ABC|5" }, rows());
             grid.CurrentCell = grid[0, 0];
@@ -161,6 +163,51 @@ namespace RenmeTix.WorkBench.Tests
             Driver.Press(cell, Keys.ControlKey);
             Driver.Type(cell, "ab");
             Assert.Equal(1, moved);
+        }
+
+        [Fact]
+        public void ABoundGridChecksItsCellsAndTakesANewRowOnEnter()
+        {
+            var fields = new List<EntryFieldInfo> { Info(FieldType.Number, regex: @"^[1-9]\d*$<<&>>N") };
+            var table = new DataTable();
+            table.Columns.Add(fields[0].FieldName);
+            table.Rows.Add("5");
+            var grid = Driver.Shown(new GridViewWithKeyDown());
+            grid.Fields = fields;
+            grid.DataSource = table;
+            grid.Focus();
+
+            grid.CurrentCell = grid[0, 0];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "05";
+            Assert.False(grid.EndEdit());
+            grid.EditingControl.Text = "7";
+            Assert.True(grid.EndEdit());
+            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new KeyEventArgs(Keys.Return) });
+            Assert.Equal(2, table.Rows.Count);
+        }
+
+        [Fact]
+        public void GridTakesEnterOnAnEmptyCellAndPastesASpreadsheetRow()
+        {
+            var fields = new List<EntryFieldInfo> { Info(FieldType.Letter), Info(FieldType.Letter) };
+            var grid = Driver.Shown(new GridViewWithKeyDown());
+            grid.Fields = fields;
+            grid.Tag = fields;
+            grid.Rows.Add();
+            int moved = 0;
+            grid.NotifySwitchFocus += (s, e) => moved++;
+            grid.EndEdit();
+            grid[0, 0].Value = null;
+            Driver.DialogEnter(grid);
+            Assert.Equal(1, moved);
+
+            grid.CurrentCell = grid[0, 0];
+            Clipboard.SetText("x\ty\r\n");
+            grid.DataGirdViewCellPaste();
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal(new object[] { "x", "y" }, new[] { grid[0, 0].Value, grid[1, 0].Value });
         }
     }
 }

@@ -46,7 +46,7 @@ namespace RenmeTix.WorkBench.Controls
         private bool m_bCanRowOper;
 
         /// <summary>
-        /// While true, CellValidating skips the field checks. The DataSource setter sets it before
+        /// While true, CellValidating skips the field checks. The DataSource setter sets it while
         /// binding so that loaded values are not rejected.
         /// </summary>
         private bool isBeginBind = false;
@@ -256,9 +256,8 @@ namespace RenmeTix.WorkBench.Controls
                     }
                     else
                     {
-                        // This reads CurrentCell.Value directly, so a cell that holds null cannot
-                        // take this path.
-                        if (Valid(_Fields[this.CurrentCell.ColumnIndex], CurrentCell.Value.ToString()))
+                        // A cell that holds null is checked as empty.
+                        if (Valid(_Fields[this.CurrentCell.ColumnIndex], Convert.ToString(CurrentCell.Value)))
                         {
                             CausesValidation = false;
                             handler(this, EventArgs.Empty);
@@ -408,7 +407,7 @@ namespace RenmeTix.WorkBench.Controls
                             }
                             else
                             {
-                                if (Valid(_Fields[this.CurrentCell.ColumnIndex], CurrentCell.Value.ToString()))
+                                if (Valid(_Fields[this.CurrentCell.ColumnIndex], Convert.ToString(CurrentCell.Value)))
                                 {
                                     CausesValidation = false;
                                     handler(this, null);
@@ -435,7 +434,7 @@ namespace RenmeTix.WorkBench.Controls
                             }
                             else
                             {
-                                if (Valid(_Fields[this.CurrentCell.ColumnIndex], CurrentCell.Value.ToString()))
+                                if (Valid(_Fields[this.CurrentCell.ColumnIndex], Convert.ToString(CurrentCell.Value)))
                                 {
                                     CausesValidation = false;
                                     handler(this, null);
@@ -490,6 +489,7 @@ namespace RenmeTix.WorkBench.Controls
             {
                 isBeginBind = true;
                 base.DataSource = value;
+                isBeginBind = false;
             }
         }
 
@@ -502,6 +502,10 @@ namespace RenmeTix.WorkBench.Controls
                 if (_Fields[CurrentCell.ColumnIndex].CharacterType != CharCaseing.None.ToString())
                 {
                     ((TextBox)e.Control).CharacterCasing = ((CharacterCasing)(Enum.Parse(typeof(CharacterCasing), _Fields[CurrentCell.ColumnIndex].CharacterType)));
+                }
+                else
+                {
+                    ((TextBox)e.Control).CharacterCasing = CharacterCasing.Normal;
                 }
                 ((TextBox)e.Control).MaxLength = _Fields[CurrentCell.ColumnIndex].MaxLength;
                 if (CurrentCell.Value != null)
@@ -929,7 +933,7 @@ namespace RenmeTix.WorkBench.Controls
                     if (sndr.Text.Length == sndr.MaxLength && e.KeyCode != Keys.Left
                         && e.KeyCode != Keys.Tab
                         && e.KeyCode != Keys.ShiftKey
-                        && e.KeyCode != Keys.Left
+                        && e.KeyCode != Keys.Right
                         && e.KeyCode != Keys.Up
                         && e.KeyCode != Keys.Down)
                     {
@@ -995,7 +999,7 @@ namespace RenmeTix.WorkBench.Controls
         {
             // When TpCode is "EC" and the first field's TabId starts with 1508 or 1523, rows
             // cannot be added once one exists. AddRowNext applies the same rule.
-            if (Fields.Count > 0 && Rows.Count > 0 && TpCode == "EC" && Regex.IsMatch(Fields[0].TabId, "^(1508\\w+)|(1523\\w+)"))
+            if (Fields.Count > 0 && Rows.Count > 0 && TpCode == "EC" && Regex.IsMatch(Fields[0].TabId, "^(1508|1523)\\w+"))
                 return;
             if (this.CurrentCell != null)
             {
@@ -1131,10 +1135,17 @@ namespace RenmeTix.WorkBench.Controls
         /// </summary>
         public void AddRowNext()
         {
-            if (Fields.Count > 0 && Rows.Count > 0 && TpCode == "EC" && Regex.IsMatch(Fields[0].TabId, "^(1508\\w+)|(1523\\w+)"))
+            if (Fields.Count > 0 && Rows.Count > 0 && TpCode == "EC" && Regex.IsMatch(Fields[0].TabId, "^(1508|1523)\\w+"))
                 return;
             if (ColumnCount <= 0)
             {
+                return;
+            }
+            // 绑定数据源时新行加在数据表中
+            var sourceTable = this.DataSource as DataTable;
+            if (sourceTable != null)
+            {
+                sourceTable.Rows.Add(sourceTable.NewRow());
                 return;
             }
             Rows.Add();
@@ -1189,6 +1200,21 @@ namespace RenmeTix.WorkBench.Controls
                             Rows[nowRow + 1].Cells[i].Value = Rows[nowRow].Cells[i].Value;
                         }
                         Rows[nowRow + 1].Tag = Rows[nowRow].Tag;
+                        // 字段的Cells同步增加复制的一格，Order从1重新编号
+                        var lstField = this.Tag as List<EntryFieldInfo>;
+                        foreach (var leftField in lstField)
+                        {
+                            if (leftField.Cells != null && leftField.Cells.Count > nowRow)
+                            {
+                                Position pos = new Position();
+                                pos.PageIndex = -1;
+                                leftField.Cells.Insert(nowRow + 1, new Cell { CellId = Guid.NewGuid(), Value = leftField.Cells[nowRow].Value, SuspiciousFlag = string.Empty, Position = pos });
+                                for (int order = 0; order < leftField.Cells.Count; order++)
+                                {
+                                    leftField.Cells[order].Order = order + 1;
+                                }
+                            }
+                        }
                     }
                 }
             }
@@ -1197,7 +1223,7 @@ namespace RenmeTix.WorkBench.Controls
         /// <summary>
         /// 行列复制选中行的值
         /// </summary>
-        DataGridViewRow copyRow = null;
+        object[] copyRow = null;
         private void CopyRowValue()
         {
             if (!rowCopyModelEnable)
@@ -1218,7 +1244,7 @@ namespace RenmeTix.WorkBench.Controls
                     {
                         // 获取当前行
                         int nowRow = this.CurrentRow.Index;
-                        copyRow = Rows[nowRow];
+                        copyRow = Rows[nowRow].Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
                     }
                 }
             }
@@ -1252,7 +1278,7 @@ namespace RenmeTix.WorkBench.Controls
                             int nowRow = this.CurrentRow.Index;
                             for (int i = 0; i < Rows[nowRow].Cells.Count; i++)
                             {
-                                Rows[nowRow].Cells[i].Value = copyRow.Cells[i].Value;
+                                Rows[nowRow].Cells[i].Value = copyRow[i];
                             }
                         }
                     }
@@ -1271,6 +1297,8 @@ namespace RenmeTix.WorkBench.Controls
         {
             string s = Clipboard.GetText();
             if (String.IsNullOrEmpty(s)) return;
+            // 表格软件复制的文本以换行结尾，去掉最后的空行
+            if (s.EndsWith("\r\n")) s = s.Substring(0, s.Length - 2);
             String[] lines = s.Split(new String[] { "\r\n" }, StringSplitOptions.None);
             if (CurrentCell != null)
             {
