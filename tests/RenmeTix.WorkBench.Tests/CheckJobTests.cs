@@ -134,5 +134,36 @@ namespace RenmeTix.WorkBench.Tests
             tips.BindTipsContentCheck(result, null, null);
             Assert.Equal("104", result.Text);
         }
+
+        [Fact]
+        public void ResultBoxesSharingAPanelEachTakeTheirOwnChoiceTellEveryEditAndCallAnOddYearAFormatError()
+        {
+            System.Data.DataTable banks = new System.Data.DataTable();
+            banks.Columns.Add("Name");
+            banks.Rows.Add("ABC");
+            banks.Rows.Add("ABD");
+            System.Func<FieldType, FieldEntryControlCheck> box = type => new FieldEntryControlCheck(new EntryFieldInfo { Type = type, MaxLength = 8, ViewWidth = 200, AutoSource = "", CharacterType = "None", Inclueinfo = "", Exceptinfo = "" });
+            FieldEntryControlCheck first = Driver.Shown(box(FieldType.Other)), second = box(FieldType.Other);
+            first.Parent.Controls.Add(second);
+            first.CatchHost = second.CatchHost = first.Parent;
+            first.CustomAutoCompleteSource = second.CustomAutoCompleteSource = banks;
+            int told = 0;
+            second.NotifyTextChanged += (s, e) => told++;
+
+            Driver.Type(first.textBox, "a");
+            Driver.Type(second.textBox, "a ");
+            Assert.Equal(2, told);
+            second.Text = "";
+            Driver.Type(second.textBox, "ab");
+            DataGridView list = (DataGridView)first.Parent.Controls.Find("querylb", false).Single();
+            list.CurrentCell = list.Rows[1].Cells[0];
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { System.EventArgs.Empty });
+            Assert.Equal(new[] { "a", "ABD" }, new[] { first.Text, second.Text });
+
+            FieldEntryControlCheck date = Driver.Shown(box(FieldType.Date));
+            Driver.Type(date.textBox, "  0101");
+            Assert.False(Driver.Validating(date.textBox));
+            Assert.Equal("日期格式错误", Driver.Error(typeof(FieldEntryControlCheck), date));
+        }
     }
 }

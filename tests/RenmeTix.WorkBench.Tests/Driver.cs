@@ -71,7 +71,7 @@ namespace RenmeTix.WorkBench.Tests
 
         public static string Error(Type owner, Control control)
         {
-            ErrorProvider provider = (ErrorProvider)owner.GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            ErrorProvider provider = (ErrorProvider)owner.GetField("errorProvider", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance).GetValue(control);
             return provider.GetError(control);
         }
 

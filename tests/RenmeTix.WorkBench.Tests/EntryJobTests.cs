@@ -180,5 +180,29 @@ namespace RenmeTix.WorkBench.Tests
             Assert.Equal("贰零贰肆年零壹月壹拾伍日", dates.DateToUpper(new DateTime(2024, 1, 15)));
             Assert.Equal("贰零贰肆年叁月零玖日", dates.DateToUpper(new DateTime(2024, 3, 9)));
         }
+
+        [Fact]
+        public void FieldEntryControlSuggestsForAWildcardLetsArrowsMoveTheCaretAndCallsAnOddYearAFormatError()
+        {
+            Func<FieldType, EntryFieldInfo> info = type => new EntryFieldInfo { Type = type, MaxLength = 8, ViewWidth = 200, AutoSource = "", CharacterType = "None", Inclueinfo = "", Exceptinfo = "", CatchBaseID = "" };
+            System.Data.DataTable names = new System.Data.DataTable();
+            names.Columns.Add("Name");
+            names.Rows.Add("A*B");
+            FieldEntryControl box = Driver.Shown(new FieldEntryControl(info(FieldType.Other)) { CustomAutoCompleteSource = names });
+            box.CatchHost = box.Parent;
+            Driver.Type(box.textBox, "a*b");
+            DataGridView list = (DataGridView)box.Parent.Controls.Find("querylb", false).Single();
+            Assert.Equal(1, list.Rows.Count);
+
+            Driver.Press(box.textBox, Keys.Escape);
+            System.Windows.Forms.Message left = System.Windows.Forms.Message.Create(box.textBox.Handle, 0x100, (IntPtr)Keys.Left, IntPtr.Zero);
+            typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box.textBox, new object[] { left });
+            Assert.Equal(2, box.textBox.SelectionStart);
+
+            FieldEntryControl date = Driver.Shown(new FieldEntryControl(info(FieldType.Date)));
+            Driver.Type(date.textBox, "0101  ");
+            Assert.False(Driver.Validating(date.textBox));
+            Assert.Equal("日期格式错误", Driver.Error(typeof(FieldEntryControl), date));
+        }
     }
 }

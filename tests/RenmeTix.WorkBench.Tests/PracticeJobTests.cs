@@ -89,5 +89,24 @@ namespace RenmeTix.WorkBench.Tests
             practice.InitEntryUC(new EntryTask { CaseForm = new CaseForm(), EntryField = new List<Field> { fields[1] } });
             Assert.Equal("Code", practice.CurrentField.Name);
         }
+
+        [Fact]
+        public void PracticeBoxesSharingAHostEachTakeTheirOwnChoiceAlsoForAWildcard()
+        {
+            System.Data.DataTable names = new System.Data.DataTable();
+            names.Columns.Add("Name");
+            names.Rows.Add("A*B");
+            System.Func<TestFieldEntryControl> box = () => new TestFieldEntryControl(new EntryFieldInfo { MaxLength = 8, ViewWidth = 200, AutoSource = "", CharacterType = "None" }) { CustomAutoCompleteSource = names };
+            TestFieldEntryControl first = Driver.Shown(box()), second = box();
+            first.Parent.Controls.Add(second);
+            first.CatchHost = second.CatchHost = first.Parent;
+
+            Driver.Type(first.textBox, "a");
+            Driver.Type(second.textBox, "a*b");
+            DataGridView list = (DataGridView)first.Parent.Controls.Find("querylb", false).Single();
+            list.CurrentCell = list.Rows[0].Cells[0];
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { System.EventArgs.Empty });
+            Assert.Equal(new[] { "a", "A*B" }, new[] { first.Text, second.Text });
+        }
     }
 }

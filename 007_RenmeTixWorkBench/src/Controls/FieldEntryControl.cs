@@ -408,10 +408,10 @@ namespace RenmeTix.WorkBench.Controls
     public class FieldEntryControl : UserControl
     {
         /// <summary>
-        /// One ErrorProvider is shared by all instances, so setting an error on one control uses
-        /// the same provider as every other field.
+        /// Each control has its own ErrorProvider, so no provider shared by every field keeps the
+        /// controls of closed forms.
         /// </summary>
-        private static readonly ErrorProvider errorProvider = new ErrorProvider();
+        private readonly ErrorProvider errorProvider = new ErrorProvider();
         public FieldEntryControl()
         {
             FieldInfo = null;
@@ -538,7 +538,7 @@ namespace RenmeTix.WorkBench.Controls
                 tempKey = Keys.None;
                 //在给文本框赋值之前首先需要先检查字段是否设置了最大长度
                 //如果存在最大长度为非0的值则需要截取字符串进行赋值
-                textBox.Text = value.Length > textBox.MaxLength ? value.Substring(0, textBox.MaxLength) : value;
+                textBox.Text = textBox.MaxLength > 0 && value.Length > textBox.MaxLength ? value.Substring(0, textBox.MaxLength) : value;
 
 
 
@@ -579,11 +579,11 @@ namespace RenmeTix.WorkBench.Controls
         }
         DataTable Query(string queryStr)
         {
-            // Single quotes are stripped from the typed text so it cannot break the DataTable
-            // filter expression. Only the first column is searched and sorted.
+            // Single quotes are stripped and [, ], * and % are bracketed, so the typed text is
+            // matched literally by the DataTable filter. Only the first column is searched and sorted.
             string filterStr = "{0} like '%{1}%'";
             filterStr = string.Format(filterStr, this.CustomAutoCompleteSource.Columns[0].ColumnName,
-                queryStr.Replace("'", ""));
+                Regex.Replace(queryStr.Replace("'", ""), @"[\[\]\*%]", "[$0]"));
             string sortStr = this.CustomAutoCompleteSource.Columns[0].ColumnName + " ASC";
 
             DataTable dt = this.CustomAutoCompleteSource.Clone();
@@ -599,18 +599,24 @@ namespace RenmeTix.WorkBench.Controls
         void lb_Click(object sender, EventArgs e)
         {
             var lb = sender as QueryListBox;
+            // The list's handlers belong to the control that created it; the choice goes to the
+            // control that showed the list last.
+            var owner = lb != null ? lb.Tag as FieldEntryControl : null;
+            if (owner != null && owner != this)
+            {
+                owner.lb_Click(sender, e);
+                return;
+            }
             if (lb != null && lb.CurrentCell != null)
             {
-                // Text from the last ';' onwards is replaced by the chosen value; with no ';' the
-                // index is 0 and the whole text is replaced. The assignment after it then
-                // overwrites the box with the value alone.
-                var idx = Text.IndexOf(';') + 1;
+                // Text after the last ';' is replaced by the chosen value, so earlier items stay;
+                // with no ';' the index is 0 and the whole text is replaced.
+                var idx = Text.LastIndexOf(';') + 1;
 
                 this.textBox.SelectionStart = idx;
                 this.textBox.SelectionLength = Text.Length - idx;
                 var content = lb.CurrentCell.Value.ToString();
                 this.textBox.SelectedText = content;
-                this.textBox.Text = content;
             }
             // The list is looked up by name in its parent and hidden after a choice.
             if (lb == null || lb.Parent == null) return;
@@ -656,24 +662,25 @@ namespace RenmeTix.WorkBench.Controls
 
 
                 Match m = m_regex.Match(letter);
-                if (!m.Success)
-                    return;
-
-                String filterStr = Text;
-
-
-                DataTable dt = this.Query(filterStr);
-                if (dt != null && dt.Rows.Count > 0)
+                if (m.Success)
                 {
-                    ShowQueryControl(dt);
+                    // Only the item after the last ';' is looked up.
+                    String filterStr = Text.Substring(Text.LastIndexOf(';') + 1);
+
+
+                    DataTable dt = this.Query(filterStr);
+                    if (dt != null && dt.Rows.Count > 0)
+                    {
+                        ShowQueryControl(dt);
+                    }
+                    else
+                        TextBoxEx_MouseClick(null, null);
                 }
-                else
-                    TextBoxEx_MouseClick(null, null);
             }
 
 
-            // NotifyTextChanged is raised on every change, even when the suggestion check above
-            // returns early. It is not raised when the typed character is not alphanumeric.
+            // NotifyTextChanged is raised on every change, whether or not suggestions were
+            // looked up above.
             var del = (EventHandler)Events[notifyTextChanged];
             if (del != null)
             {
@@ -709,6 +716,8 @@ namespace RenmeTix.WorkBench.Controls
                 lb.BringToFront();
             }
 
+            // The control that shows the list takes the choice made in it.
+            lb.Tag = this;
             lb.DataSource = dt.GetCurrentCultureDataTable();
             if (dt.Columns.Count == 1)
                 lb.ColumnHeadersVisible = false;
@@ -866,12 +875,12 @@ namespace RenmeTix.WorkBench.Controls
                 return;
             }
 
-            // The key is suppressed so arrows move the list selection and not the caret.
-            e.SuppressKeyPress = true;
             var temp = CatchHost.Controls.Find("querylb", false);
             if (temp.Length == 0) return;
             var lb = (QueryListBox)temp[0];
             if (!lb.Visible) return;
+            // The key is suppressed so arrows move the list selection and not the caret.
+            e.SuppressKeyPress = true;
 
             if (e.KeyCode == Keys.Return)
             {
@@ -1075,8 +1084,14 @@ namespace RenmeTix.WorkBench.Controls
                                 var tempY = temp.Substring(4);
 
                                 // The pivot is the current two-digit year. If it is 25, "010526"
-                                // becomes "01052019" and "010524" becomes "01052024".
-                                if (Convert.ToInt32(tempY) > DateTime.Today.Year % 100)
+                                // becomes "01052019" and "010524" becomes "01052024". A year that
+                                // is not a number is a format error.
+                                int year;
+                                if (!int.TryParse(tempY, out year))
+                                {
+                                    error = true;
+                                }
+                                else if (year > DateTime.Today.Year % 100)
                                 {
                                     temp = temp.Substring(0, 4) + "19" + tempY;
 

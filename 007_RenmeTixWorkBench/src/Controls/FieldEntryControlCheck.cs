@@ -37,11 +37,11 @@ namespace RenmeTix.WorkBench.Controls
         #endregion
 
         /// <summary>
-        /// Shared by every instance, so each control sets and clears its own error entry. The icon
-        /// does not blink: under Mono a blink still running when the checker moves on to the next
-        /// field, and its control leaves the form, throws in the message loop.
+        /// One per control, so no provider shared by every field keeps the controls of closed forms.
+        /// The icon does not blink: under Mono a blink still running when the checker moves on to
+        /// the next field, and its control leaves the form, throws in the message loop.
         /// </summary>
-        private static readonly ErrorProvider errorProvider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+        private readonly ErrorProvider errorProvider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
         #region 构造函数
 
@@ -148,8 +148,8 @@ namespace RenmeTix.WorkBench.Controls
             set
             {
                 tempKey = Keys.None;
-                // Values longer than MaxLength are truncated. A null value throws.
-                textBox.Text = value.Length > textBox.MaxLength ? value.Substring(0, textBox.MaxLength) : value;
+                // Values longer than a non-zero MaxLength are truncated. A null value throws.
+                textBox.Text = textBox.MaxLength > 0 && value.Length > textBox.MaxLength ? value.Substring(0, textBox.MaxLength) : value;
             }
         }
 
@@ -210,18 +210,25 @@ namespace RenmeTix.WorkBench.Controls
         void lb_Click(object sender, EventArgs e)
         {
             var currentLb = (sender as QueryListBox);
+            // The list's handlers belong to the control that created it; the choice goes to the
+            // control that showed the list last.
+            var owner = currentLb != null ? currentLb.Tag as FieldEntryControlCheck : null;
+            if (owner != null && owner != this)
+            {
+                owner.lb_Click(sender, e);
+                return;
+            }
             if (currentLb != null && currentLb.CurrentCell != null)
             {
-                // Replaces everything after the first ';' with the chosen value. When there is no
-                // ';', IndexOf gives -1, so pos is 0 and the whole text is replaced. The final
-                // assignment then overwrites the whole text anyway.
-                int pos = Text.IndexOf(';') + 1;
+                // Replaces everything after the last ';' with the chosen value, so earlier items
+                // stay. When there is no ';', LastIndexOf gives -1, so pos is 0 and the whole text
+                // is replaced.
+                int pos = Text.LastIndexOf(';') + 1;
                 textBox.SelectionStart = pos;
                 textBox.SelectionLength = Text.Length - pos;
 
                 string val = currentLb.CurrentCell.Value.ToString();
                 textBox.SelectedText = val;
-                textBox.Text = val;
             }
             if (currentLb != null && currentLb.Parent != null)
             {
@@ -268,15 +275,17 @@ namespace RenmeTix.WorkBench.Controls
                     curChar = Text.Substring(curIndex, 1);
                 }
                 Match m = m_regex.Match(curChar);
-                if (!m.Success) return;
-
-                string strWhere = Text;
-                DataTable dt = Query(strWhere);
-                if (dt != null && dt.Rows.Count > 0)
+                if (m.Success)
                 {
-                    ShowQueryControl(dt);
+                    // Only the item after the last ';' is looked up.
+                    string strWhere = Text.Substring(Text.LastIndexOf(';') + 1);
+                    DataTable dt = Query(strWhere);
+                    if (dt != null && dt.Rows.Count > 0)
+                    {
+                        ShowQueryControl(dt);
+                    }
+                    else TextBoxEx_MouseClick(null, null);
                 }
-                else TextBoxEx_MouseClick(null, null);
             }
             var handler = (EventHandler)Events[notifyTextChanged];
             if (handler != null)
@@ -289,7 +298,7 @@ namespace RenmeTix.WorkBench.Controls
         {
             // A single list named "querylb" is shared on CatchHost by every entry control. It is
             // created and wired to handlers only the first time it is needed, so handlers are not
-            // attached twice.
+            // attached twice; its Tag names the control that shows it, which takes the choice.
             Control[] controls = CatchHost.Controls.Find("querylb", false);
             QueryListBox lb;
             if (controls.Length != 0)
@@ -310,6 +319,7 @@ namespace RenmeTix.WorkBench.Controls
                 lb.KeyDown += new KeyEventHandler(lb_KeyDown);
                 lb.BringToFront();
             }
+            lb.Tag = this;
             lb.DataSource = Resources.Resources.GetCurrentCultureDataTable(dt);
             if (dt.Columns.Count == 1) lb.ColumnHeadersVisible = false;
             Point pt = CatchHost.PointToClient(textBox.PointToScreen(textBox.GetPositionFromCharIndex(textBox.SelectionStart)));
@@ -456,18 +466,18 @@ namespace RenmeTix.WorkBench.Controls
                 || CustomAutoCompleteSource.Rows.Count <= 0) return;
 
             // Any key other than the arrows or Return hides the suggestion list. Those five keys
-            // are kept from the textbox and drive the list instead.
+            // are kept from the textbox and drive the list instead while it is shown.
             if (e.KeyCode != Keys.Down && e.KeyCode != Keys.Up && e.KeyCode != Keys.Right && e.KeyCode != Keys.Left && e.KeyCode != Keys.Return)
             {
                 TextBoxEx_MouseClick(null, null);
             }
             else
             {
-                e.SuppressKeyPress = true;
                 Control[] controls = CatchHost.Controls.Find("querylb", false);
                 if (controls.Length == 0) return;
                 var lb = (QueryListBox)controls[0];
                 if (!lb.Visible) return;
+                e.SuppressKeyPress = true;
                 if (e.KeyCode == Keys.Return)
                 {
                     lb_Click(lb, null);
@@ -641,10 +651,14 @@ namespace RenmeTix.WorkBench.Controls
                                 string str = strdate.Substring(0, 2);
                                 // Two-digit years above the current year's last two digits are
                                 // taken as 19xx, the rest as 20xx. For example, if today is in
-                                // 2024, "55" becomes 1955 and "24" becomes 2024. Convert.ToInt32
-                                // throws here if the first two characters are not digits, because
-                                // this conversion is outside the try block.
-                                if (Convert.ToInt32(str) > DateTime.Today.Year % 100)
+                                // 2024, "55" becomes 1955 and "24" becomes 2024. A year that is
+                                // not a number is a format error.
+                                int year;
+                                if (!int.TryParse(str, out year))
+                                {
+                                    err = true;
+                                }
+                                else if (year > DateTime.Today.Year % 100)
                                 {
                                     strdate = "19" + strdate;
                                 }

@@ -17,10 +17,10 @@ namespace RenmeTix.WorkBench.Controls
     public class TestFieldEntryControl : UserControl
     {
         /// <summary>
-        /// Static, so one ErrorProvider serves every instance; SetError is keyed by control, so
-        /// each instance sets and clears only its own message.
+        /// One ErrorProvider per instance, so no provider shared by every field keeps the controls
+        /// of closed forms; each instance sets and clears only its own message.
         /// </summary>
-        private static readonly ErrorProvider errorProvider = new ErrorProvider();
+        private readonly ErrorProvider errorProvider = new ErrorProvider();
         private string caption;
 
         /// <summary>
@@ -159,9 +159,9 @@ namespace RenmeTix.WorkBench.Controls
             {
                 // A replaced value is not a keystroke, so a pending key-up must not act on it.
                 tempKey = Keys.None;
-                // Longer values are cut to MaxLength before localising: 12 characters with
-                // MaxLength 10 keep the first 10. Null throws.
-                textBox.Text = Resources.Resources.GetCurrentCultureString(value.Length > textBox.MaxLength
+                // Longer values are cut to a non-zero MaxLength before localising: 12 characters
+                // with MaxLength 10 keep the first 10. Null throws.
+                textBox.Text = Resources.Resources.GetCurrentCultureString(textBox.MaxLength > 0 && value.Length > textBox.MaxLength
                     ? value.Substring(0, textBox.MaxLength)
                     : value);
             }
@@ -189,14 +189,15 @@ namespace RenmeTix.WorkBench.Controls
 
         /// <summary>
         /// Substring match on the first column, sorted ascending. Single quotes are removed, not
-        /// escaped, so the filter stays well-formed: "O'Neil" searches for "ONeil". Clone copies
-        /// only the schema.
+        /// escaped, so the filter stays well-formed: "O'Neil" searches for "ONeil"; [, ], * and %
+        /// are bracketed so they match literally: "50%" searches for "50[%]". Clone copies only
+        /// the schema.
         /// </summary>
         private DataTable Query(string queryStr)
         {
             String strExpr = "{0} like '%{1}%'";
             string strCol = CustomAutoCompleteSource.Columns[0].ColumnName;
-            strExpr = string.Format(strExpr, strCol, queryStr.Replace("'", ""));
+            strExpr = string.Format(strExpr, strCol, Regex.Replace(queryStr.Replace("'", ""), @"[\[\]\*%]", "[$0]"));
             string sort = CustomAutoCompleteSource.Columns[0].ColumnName + " ASC";
             DataTable queryTable = CustomAutoCompleteSource.Clone();
             DataRow[] rows = CustomAutoCompleteSource.Select(strExpr, sort);
@@ -210,15 +211,23 @@ namespace RenmeTix.WorkBench.Controls
         private void lb_Click(object sender, EventArgs e)
         {
             var lb = sender as QueryListBox;
+            // The grid's handlers belong to the instance that created it; the choice goes to the
+            // instance that showed the grid last.
+            var owner = lb != null ? lb.Tag as TestFieldEntryControl : null;
+            if (owner != null && owner != this)
+            {
+                owner.lb_Click(sender, e);
+                return;
+            }
             if (lb != null && lb.CurrentCell != null)
             {
-                // With no ';' IndexOf gives -1, so the start is 0 and the whole text is replaced.
-                int selectStart = Text.IndexOf(';') + 1;
+                // Only the text after the last ';' is replaced, so earlier items stay. With no ';'
+                // LastIndexOf gives -1, so the start is 0 and the whole text is replaced.
+                int selectStart = Text.LastIndexOf(';') + 1;
                 textBox.SelectionStart = selectStart;
                 textBox.SelectionLength = Text.Length - selectStart;
                 string selectText = lb.CurrentCell.Value.ToString();
-                textBox.SelectedText = selectText;
-                textBox.Text = Resources.Resources.GetCurrentCultureString(selectText);
+                textBox.SelectedText = Resources.Resources.GetCurrentCultureString(selectText);
             }
             // Also reached from key handlers with null EventArgs; after a choice the shared grid
             // is hidden.
@@ -263,18 +272,20 @@ namespace RenmeTix.WorkBench.Controls
                     currentChar = Text.Substring(_left, 1);
                 }
                 Match match = m_regex.Match(currentChar);
-                // Only a letter a–z or a digit before the caret starts a query; returning here
-                // also skips NotifyTextChanged below.
-                if (!match.Success) return;
-                string showStr = Text;
-
-                // The whole text is the query, not just the word at the caret.
-                DataTable queryTable = Query(showStr);
-                if ((queryTable != null) && (queryTable.Rows.Count > 0))
+                // Only a letter a–z or a digit before the caret starts a query; NotifyTextChanged
+                // below is raised either way.
+                if (match.Success)
                 {
-                    ShowQueryControl(queryTable);
+                    // Only the item after the last ';' is the query, not the earlier items.
+                    string showStr = Text.Substring(Text.LastIndexOf(';') + 1);
+
+                    DataTable queryTable = Query(showStr);
+                    if ((queryTable != null) && (queryTable.Rows.Count > 0))
+                    {
+                        ShowQueryControl(queryTable);
+                    }
+                    else TextBoxEx_MouseClick(null, null);
                 }
-                else TextBoxEx_MouseClick(null, null);
             }
             var temp = (EventHandler) Events[notifyTextChanged];
             if (temp != null)
@@ -287,7 +298,7 @@ namespace RenmeTix.WorkBench.Controls
         /// <summary>
         /// One grid named "querylb" per CatchHost, reused by every entry control there. Its Click
         /// and KeyDown handlers are attached only at creation, so they stay bound to the creating
-        /// instance.
+        /// instance, which hands the choice to the instance named by the grid's Tag.
         /// </summary>
         private void ShowQueryControl(DataTable dt)
         {
@@ -314,6 +325,7 @@ namespace RenmeTix.WorkBench.Controls
                 lb.BringToFront();
             }
             
+            lb.Tag = this;
             lb.DataSource = Resources.Resources.GetCurrentCultureDataTable(dt);
             if (dt.Columns.Count == 1) lb.ColumnHeadersVisible = false;
 
@@ -398,13 +410,12 @@ namespace RenmeTix.WorkBench.Controls
             if (((e.KeyCode == Keys.Down) || (e.KeyCode == Keys.Up) || (e.KeyCode == Keys.Right) ||
                  (e.KeyCode == Keys.Left) || (e.KeyCode == Keys.Return)))
             {
-                // Arrow and Enter keys never reach the text box while suggestions are possible,
-                // even when the grid is hidden.
-                e.SuppressKeyPress = true;
                 Control[] queryLbCtrls = CatchHost.Controls.Find("querylb", false);
                 if (queryLbCtrls.Length == 0) return;
                 var lb = (QueryListBox) queryLbCtrls[0];
                 if (!lb.Visible) return;
+                // Arrow and Enter keys drive the grid, not the text box, while it is shown.
+                e.SuppressKeyPress = true;
                 if (e.KeyCode == Keys.Return)
                 {
                     // Enter takes the current cell and hides the grid; the arrow handling below

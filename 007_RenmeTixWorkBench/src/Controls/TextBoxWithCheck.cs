@@ -14,9 +14,10 @@ namespace RenmeTix.WorkBench.Controls
     public class TextBoxWithCheck : TextBox
     {
         /// <summary>
-        /// Static: one ErrorProvider for every instance, with messages keyed by control.
+        /// One ErrorProvider per box, so no provider shared by every box keeps the boxes of closed
+        /// forms.
         /// </summary>
-        private static readonly ErrorProvider errorProvider = new ErrorProvider();
+        private readonly ErrorProvider errorProvider = new ErrorProvider();
         private EntryFieldInfo fieldInfo;
         private readonly object notifySwitchFocus = new object();
         private System.ComponentModel.IContainer components = null;
