@@ -49,7 +49,7 @@ namespace DRANOZA.Snippet.UserControls
         /// <summary>
         /// 验证器
         /// </summary>
-        private static readonly ErrorProvider errorProvider = new ErrorProvider();
+        private readonly ErrorProvider errorProvider = new ErrorProvider();
         private readonly Regex m_regex = new Regex("[a-z0-9]", RegexOptions.IgnoreCase);
 
         private readonly Service.RegexMatch regexMatch = new Service.RegexMatch();

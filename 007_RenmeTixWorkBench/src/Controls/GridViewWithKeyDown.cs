@@ -26,10 +26,10 @@ namespace RenmeTix.WorkBench.Controls
         /// </summary>
         public bool m_bNeedOutHandled;
         /// <summary>
-        /// Static, so every grid instance shares one ErrorProvider. The message set by one grid's
-        /// validation replaces the message set by another.
+        /// One ErrorProvider per grid, so no provider shared by every grid keeps the grids of closed
+        /// forms.
         /// </summary>
-        public static ErrorProvider errorProvider = new ErrorProvider();
+        public ErrorProvider errorProvider = new ErrorProvider();
         private List<EntryFieldInfo> _Fields = new List<EntryFieldInfo>();
         public string TpCode = "";
         /// <summary>
