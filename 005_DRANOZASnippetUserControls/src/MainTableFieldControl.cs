@@ -185,10 +185,10 @@ namespace DRANOZA.Snippet.UserControls
 
             if (regex != string.Empty)
             {
-                // A true result from IsRegexMatch is handled as a failure: the rule description is
-                // shown and NotifyError is raised.
+                // A value that does not meet the rule shows the rule description and raises
+                // NotifyError.
                 bool ret = regexMatch.IsRegexMatch(regex, value);
-                if (ret)
+                if (!ret)
                 {
                     errorProvider.SetError(this, FieldDef.RegexDescription);
                     EventHandler errHandler = (EventHandler)Events[notifyError];
@@ -203,11 +203,11 @@ namespace DRANOZA.Snippet.UserControls
             // Date fields return after the date check, so MinLength is never applied to them.
             if (field.FieldType == FieldType.Date)
             {
-                // A true result from DateValidate is handled as a bad date and marks the error.
+                // A value that is not a valid date marks the error.
                 bool success = regexMatch.DateValidate(value);
-                if (success) errorProvider.SetError(this, "日期格式错误");
+                if (!success) errorProvider.SetError(this, "日期格式错误");
                 else errorProvider.SetError(this, "");
-                return !success;
+                return success;
             }
             else if (value != "" && value.Length < field.MinLength)
             {

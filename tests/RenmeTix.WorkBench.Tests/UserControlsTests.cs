@@ -21,17 +21,17 @@ namespace RenmeTix.WorkBench.Tests
         }
 
         [Fact]
-        public void RegexMatchReportsFailures()
+        public void RegexMatchReportsPasses()
         {
             var match = new RegexMatch();
-            Assert.False(match.IsRegexMatch(@"^\d{3}$", "123"));
-            Assert.True(match.IsRegexMatch(@"^\d{3}$", "12a"));
-            Assert.True(match.IsRegexMatch(@"\d<<&>>Y,N", "a1"));
-            Assert.False(match.IsRegexMatch(@"\d<<&>>Y,N", "ab"));
-            Assert.True(match.IsRegexMatch(@"^\d+$<<&>>N,N", "ab"));
-            Assert.False(match.DateValidate("20240229"));
-            Assert.True(match.DateValidate("20230229"));
-            Assert.True(match.DateValidate("03152024"));
+            Assert.True(match.IsRegexMatch(@"^\d{3}$", "123"));
+            Assert.False(match.IsRegexMatch(@"^\d{3}$", "12a"));
+            Assert.False(match.IsRegexMatch(@"\d<<&>>Y,N", "a1"));
+            Assert.True(match.IsRegexMatch(@"\d<<&>>Y,N", "ab"));
+            Assert.False(match.IsRegexMatch(@"^\d+$<<&>>N,N", "ab"));
+            Assert.True(match.DateValidate("20240229"));
+            Assert.False(match.DateValidate("20230229"));
+            Assert.False(match.DateValidate("03152024"));
         }
 
         [Fact]
