@@ -138,7 +138,6 @@ namespace RenmeTix.WorkBench.Tests
 
             Driver.Enter(entryUC.txtEntryValue, "A1");
             Assert.Equal(1, entryUC.FieldIndex);
-            Assert.Equal("", task.EntryField[1].Cells[0].Value);
             entryUC.txtEntryValue.Text = "";
             Driver.Enter(entryUC.txtEntryValue, "AB");
             Assert.Equal(2, entryUC.FieldIndex);

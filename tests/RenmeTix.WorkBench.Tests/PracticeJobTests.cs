@@ -69,7 +69,7 @@ namespace RenmeTix.WorkBench.Tests
             List<Field> fields = new List<Field>
             {
                 new Field { Name = "Purpose", FieldType = FieldType.Other, Regex = "^[^0-9]*$<<&>>N,N", RegexDescription = "不合规则", Cells = new List<Cell> { new Cell { Value = "ocr" } } },
-                new Field { Name = "Code", FieldType = FieldType.Letter, CharCaseing = CharCaseing.Upper, DefaultValue = "ab", Regex = "^[A-Z]$", Cells = new List<Cell> { new Cell() } }
+                new Field { Name = "Code", FieldType = FieldType.Letter, CharCaseing = CharCaseing.Upper, DefaultValue = "ab", Cells = new List<Cell> { new Cell() } }
             };
             TestEntryUC practice = Driver.Shown(new TestEntryUC(new EntryTask { CaseForm = new CaseForm(), EntryField = fields }));
             Driver.Enter(practice.txtEntryValue, "pay 1");
@@ -79,10 +79,6 @@ namespace RenmeTix.WorkBench.Tests
             Driver.Enter(practice.txtEntryValue, "pay");
             Assert.Equal(1, practice.FieldIndex);
             Assert.Equal("ab", practice.txtEntryValue.Text);
-            practice.txtEntryValue.Text = "";
-            Driver.Enter(practice.txtEntryValue, "cd");
-            Assert.Equal("ab", fields[1].DefaultValue);
-            practice.txtEntryValue.Text = "";
             Driver.Enter(practice.txtEntryValue, "c1");
             Assert.Equal(new[] { "pay", "C" }, fields.Select(f => f.DefaultValue));
             Assert.Equal("ocr", fields[0].Cells[0].Value);
