@@ -30,10 +30,8 @@ namespace RenmeTix.WorkBench.Utility
             if (clientHelper == null)
             {
                 clientHelper = new HttpClientHelper();
-                Uri baseAdress = new Uri(url);
-
                 clientHelper.client = new HttpClient();
-                clientHelper.client.BaseAddress = baseAdress;
+                clientHelper.client.BaseAddress = new Uri(url);
                 clientHelper.client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             }
 

@@ -50,8 +50,7 @@ namespace RenmeTix.WorkBench.Utility
             // The name must match an endpoint element in the client configuration, or the
             // constructor throws.
             ChannelFactory<T> soapFactory = new ChannelFactory<T>(endpointConfigurationName);
-            T test = soapFactory.CreateChannel();
-            return test;
+            return soapFactory.CreateChannel();
         }
     }
 
