@@ -35,18 +35,18 @@ namespace MINOLIA.BANK.Common
         /// </summary>
         public static object DeserializeObject(byte[] pBytes)
         {
-            object newOjb = null;
+            object newObj = null;
             if (pBytes != null)
             {
                 MemoryStream memStream = new MemoryStream(pBytes);
                 memStream.Position = 0;
                 BinaryFormatter binFormatter = new BinaryFormatter();
                 binFormatter.Binder = new LocalTypeBinder();
-                newOjb = binFormatter.Deserialize(memStream);
+                newObj = binFormatter.Deserialize(memStream);
                 memStream.Close();
             }
 
-            return newOjb;
+            return newObj;
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace MINOLIA.BANK.Common
         /// </summary>
         public static object DeserializeObjectGZip(byte[] pBytes)
         {
-            object newOjb = null;
+            object newObj = null;
 
             //解压
             if (pBytes != null)
@@ -86,11 +86,11 @@ namespace MINOLIA.BANK.Common
                 memStream.Position = 0;
                 BinaryFormatter binFormatter = new BinaryFormatter();
                 binFormatter.Binder = new LocalTypeBinder();
-                newOjb = binFormatter.Deserialize(memStream);
+                newObj = binFormatter.Deserialize(memStream);
                 memStream.Close();
             }
 
-            return newOjb;
+            return newObj;
         }
 
         /// <summary>

@@ -27,8 +27,7 @@ namespace MINOLIA.BANK.Common
         public static T CreateRemoteObject<T>(string endpointConfigurationName)
         {
             ChannelFactory<T> factory = new ChannelFactory<T>(endpointConfigurationName);
-            T proxy = factory.CreateChannel();
-            return proxy;
+            return factory.CreateChannel();
         }
     }
 }

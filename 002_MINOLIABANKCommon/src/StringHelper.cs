@@ -20,7 +20,7 @@ namespace MINOLIA.BANK.Common
             DateTime.TryParse(obj.ToString(), out dt);
             if (dt.Year == 1)
             {
-                return (DateTime?)null;
+                return null;
             }
             return dt;
         }
@@ -37,7 +37,7 @@ namespace MINOLIA.BANK.Common
             DateTime.TryParse(s, out dt);
             if (dt.Year == 1)
             {
-                return (DateTime?)null;
+                return null;
             }
             return dt;
         }
