@@ -66,8 +66,8 @@ namespace DRANOZA.User.Client.Model
     }
 
     /// <summary>
-    /// Marked Flags, but None is -1 and Pause (2) is not distinct from Online (1), so combining
-    /// values with bitwise operators does not yield a meaningful status.
+    /// Marked Flags, but None is -1, which has every bit set, so combining values with bitwise
+    /// operators does not yield a meaningful status.
     /// </summary>
     [DataContract]
     [Flags]
