@@ -15,9 +15,9 @@ namespace RenmeTix.WorkBench.Model
       /// <summary>
       /// The argument replaces the empty default as given, including null.
       /// </summary>
-      public Address(string add)
+      public Address(string addr)
         {
-            this.addr = add;
+            this.addr = addr;
         }
     
     }
