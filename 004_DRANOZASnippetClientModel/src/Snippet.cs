@@ -119,8 +119,7 @@ namespace DRANOZA.Snippet.Client.Model
         public FieldInfo GetFieldInfoByName(string fieldInfoName)
         {
             // Returns the first field with this name, or null when none matches.
-            FieldInfo fieldInfo = Fields.Find(a => a.FieldName == fieldInfoName);
-            return fieldInfo;
+            return Fields.Find(a => a.FieldName == fieldInfoName);
         }
 
         public void AddFieldInfo(FieldInfo fi)

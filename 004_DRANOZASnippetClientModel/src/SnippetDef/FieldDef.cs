@@ -118,7 +118,7 @@ namespace DRANOZA.Snippet.Client.Model.SnippetDef
         [Description("")]
         [XmlAttributeAttribute()]
         [DataMember]
-        public DRANOZA.Snippet.Client.Model.SnippetDef.CharCaseing CharCaseing
+        public CharCaseing CharCaseing
         {
             get { return charCasing; }
             set { charCasing = value; }

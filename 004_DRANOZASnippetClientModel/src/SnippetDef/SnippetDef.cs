@@ -215,8 +215,7 @@ namespace DRANOZA.Snippet.Client.Model.SnippetDef
         /// </summary>
         public FieldDef GetFieldDefByName(string fieldInfoName)
         {
-            FieldDef fielddef = this.FieldDefs.Find(a => (a.Name == fieldInfoName));
-            return fielddef;
+            return this.FieldDefs.Find(a => (a.Name == fieldInfoName));
         }
         #endregion
 
