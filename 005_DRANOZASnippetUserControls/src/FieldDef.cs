@@ -6,15 +6,12 @@ using System.Xml.Serialization;
 namespace DRANOZA.Snippet.UserControls
 {
     /// <summary>
-    /// 字段定义类
+    /// 字段定义类: definition of one entry field, holding its labels, limits, casing, allowed
+    /// characters and suggestion-source settings.
     /// </summary>
     [Serializable]
     public class FieldDef
     {
-        /// <summary>
-        /// Definition of one entry field, holding its labels, limits, casing, allowed characters
-        /// and suggestion-source settings.
-        /// </summary>
         private bool isVisible = true;
         public bool Visible
         {
@@ -473,10 +470,10 @@ namespace DRANOZA.Snippet.UserControls
         /// reject it still accept characters listed in IncludeInfo (looked up as typed), except the
         /// Regex type, which returns before that step.
         /// </summary>
-        public bool IsValaidChar(char ch)
+        public bool IsValidChar(char ch)
         {
             char c = char.ToUpper(ch);
-            bool isValaid = false;
+            bool isValid = false;
             switch (this.FieldType)
             {
                 // Date falls through to the digit rule.
@@ -486,47 +483,45 @@ namespace DRANOZA.Snippet.UserControls
                 case FieldType.AmountUpper:
                 case FieldType.Amount:
                 case FieldType.Number:
-                    isValaid = char.IsDigit(c); break;
+                    isValid = char.IsDigit(c); break;
                 case FieldType.Letter:
-                    isValaid = char.IsLetter(c); break;
+                    isValid = char.IsLetter(c); break;
                 case FieldType.NumberLetter:
-                    isValaid = char.IsLetter(c) || char.IsDigit(c); break;
+                    isValid = char.IsLetter(c) || char.IsDigit(c); break;
                 case FieldType.LetterSymbol:
-                    isValaid = char.IsLetter(c) || symbol.IndexOf(c) != -1; break;
+                    isValid = char.IsLetter(c) || symbol.IndexOf(c) != -1; break;
                 case FieldType.NumberSymbol:
-                    isValaid = char.IsDigit(c) || symbol.IndexOf(c) != -1; break;
+                    isValid = char.IsDigit(c) || symbol.IndexOf(c) != -1; break;
                 case FieldType.NumberLetterSymbol:
-                    isValaid = char.IsLetter(c) || char.IsDigit(c) || symbol.IndexOf(c) != -1; break;
+                    isValid = char.IsLetter(c) || char.IsDigit(c) || symbol.IndexOf(c) != -1; break;
                 case FieldType.Regex:
                     // An empty pattern allows every character.
                     if (Regex.Length <= 0) return true;
                     // Splits on the whole "<<&>>" marker. The first part is the pattern; if the
-                    // second part begins with "Y", the result is inverted.
+                    // first comma-separated item of the second part is "Y", the result is inverted.
                     string[] reg = System.Text.RegularExpressions.Regex.Split(Regex, "<<&>>");
-                    bool bNoneFlag = false;
-                    string regexOld = reg[0];
+                    bool invert = false;
+                    string pattern = reg[0];
                     if (reg.Length > 1)
                     {
-                        bNoneFlag = reg[1].Split(',')[0] == "Y";
+                        invert = reg[1].Split(',')[0] == "Y";
                     }
-                    string regexNew = regexOld;
-                    string regexString = c.ToString();
                     // The pattern is run against the single typed character only, not the whole
                     // value.
-                    if (System.Text.RegularExpressions.Regex.IsMatch(regexString, regexNew))
-                        isValaid = true;
+                    if (System.Text.RegularExpressions.Regex.IsMatch(c.ToString(), pattern))
+                        isValid = true;
 
-                    if (bNoneFlag)
+                    if (invert)
                     {
-                        isValaid = !isValaid;
+                        isValid = !isValid;
                     }
-                    return isValaid;
-                case FieldType.Other: isValaid = true; break;
-                case FieldType.BankCode: isValaid = true; break;
+                    return isValid;
+                case FieldType.Other: isValid = true; break;
+                case FieldType.BankCode: isValid = true; break;
             }
-            if (!isValaid) isValaid = CheckIncludeChar(ch);
+            if (!isValid) isValid = CheckIncludeChar(ch);
 
-            return isValaid;
+            return isValid;
         }
 
         /// <summary>
@@ -568,11 +563,9 @@ namespace DRANOZA.Snippet.UserControls
         /// <returns></returns>
         private bool CheckIncludeChar(char chr)
         {
-            bool bExsitSpeialChar = false;
             // With no IncludeInfo no extra characters are allowed.
             if (IncludeInfo.Length <= 0) return false;
-            if (IncludeInfo.IndexOf(chr) > -1) bExsitSpeialChar = true;
-            return bExsitSpeialChar;
+            return IncludeInfo.IndexOf(chr) > -1;
         }
 
     }

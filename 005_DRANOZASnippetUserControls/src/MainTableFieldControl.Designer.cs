@@ -67,7 +67,7 @@ namespace DRANOZA.Snippet.UserControls
             this.Controls.Add(this.lblName);
             this.Name = "MainTableFieldControl";
             this.Size = new System.Drawing.Size(224, 101);
-            this.GotFocus += new System.EventHandler(this.FieldEntryControl_GotFocus);
+            this.GotFocus += new System.EventHandler(this.MainTableFieldControl_GotFocus);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -29,18 +29,17 @@ namespace DRANOZA.Snippet.UserControls
         {
             InitializeComponent();
             this.FieldDef = field;
-            int labelWidth = this.FieldDef.MaxLength;
+            int minWidth = this.FieldDef.MaxLength;
             textBox.MaxLength = this.FieldDef.MaxLength;
 
-            int Rows = 1;
             textBox.Multiline = false;
             lblName.Text = this.FieldDef.Caption + ":";
             label.Text = this.FieldDef.Description;
             // Width is the wider of caption plus description labels and MaxLength taken as pixels;
             // e.g. labels of 80 and 60 with MaxLength 100 give 140, so the control is 141 wide.
-            int maxWidth = Math.Max(label.PreferredSize.Width + lblName.PreferredWidth, labelWidth);
+            int maxWidth = Math.Max(label.PreferredSize.Width + lblName.PreferredWidth, minWidth);
             this.Size = new Size(maxWidth + 1, label.PreferredSize.Height + 10 + textBox.Size.Height);
-            textBox.Size = new Size(maxWidth, textBox.PreferredSize.Height * Rows);
+            textBox.Size = new Size(maxWidth, textBox.PreferredSize.Height);
             // Any casing other than None is parsed by name into CharacterCasing, so CharCaseing
             // member names must match that enum's names or Enum.Parse throws.
             if (this.FieldDef.CharCaseing.ToString().ToUpper() != "NONE")
@@ -115,14 +114,14 @@ namespace DRANOZA.Snippet.UserControls
         /// </summary>
         private void textBox_TextChanged(object sender, EventArgs e)
         {
-            EventHandler errHandler = (EventHandler)Events[notifyTextChanged];
-            if (errHandler != null)
+            EventHandler handler = (EventHandler)Events[notifyTextChanged];
+            if (handler != null)
             {
-                errHandler(this, e);
+                handler(this, e);
             }
         }
 
-        private void FieldEntryControl_GotFocus(object sender, EventArgs e)
+        private void MainTableFieldControl_GotFocus(object sender, EventArgs e)
         {
             textBox.Focus();
         }
@@ -143,7 +142,7 @@ namespace DRANOZA.Snippet.UserControls
             {
                 e.KeyChar = char.ToLower(e.KeyChar);
             }
-            if (!char.IsControl(e.KeyChar) && !FieldDef.IsValaidChar(e.KeyChar))
+            if (!char.IsControl(e.KeyChar) && !FieldDef.IsValidChar(e.KeyChar))
             {
                 e.KeyChar = '\0';
             }
@@ -152,7 +151,7 @@ namespace DRANOZA.Snippet.UserControls
         private void textBox_KeyDown(object sender, KeyEventArgs e)
         {
             // Ctrl+C with nothing selected copies the whole field.
-            if (e.Control && (int)e.KeyCode == (int)Keys.C)
+            if (e.Control && e.KeyCode == Keys.C)
             {
                 if (textBox.SelectionLength == 0) textBox.SelectAll();
             }
@@ -187,8 +186,7 @@ namespace DRANOZA.Snippet.UserControls
             {
                 // A value that does not meet the rule shows the rule description and raises
                 // NotifyError.
-                bool ret = regexMatch.IsRegexMatch(regex, value);
-                if (!ret)
+                if (!regexMatch.IsRegexMatch(regex, value))
                 {
                     errorProvider.SetError(this, FieldDef.RegexDescription);
                     EventHandler errHandler = (EventHandler)Events[notifyError];
@@ -333,9 +331,7 @@ namespace DRANOZA.Snippet.UserControls
         public void PopKeyFieldCheckForm()
         {
             using (KeyFieldCheckForm checkForm = new KeyFieldCheckForm(this))
-                if (checkForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                {
-                }
+                checkForm.ShowDialog();
         }
     }
 }

@@ -38,16 +38,16 @@ namespace RenmeTix.WorkBench.Tests
         public void FieldDefCharRulesAndOcrResult()
         {
             var field = new FieldDef { FieldType = FieldType.Date, IncludeInfo = "/" };
-            Assert.True(field.IsValaidChar('1') && field.IsValaidChar('/'));
-            Assert.False(field.IsValaidChar('a'));
+            Assert.True(field.IsValidChar('1') && field.IsValidChar('/'));
+            Assert.False(field.IsValidChar('a'));
             field.FieldType = FieldType.LetterSymbol;
-            Assert.True(field.IsValaidChar('a') && field.IsValaidChar('#'));
-            Assert.False(field.IsValaidChar('1'));
+            Assert.True(field.IsValidChar('a') && field.IsValidChar('#'));
+            Assert.False(field.IsValidChar('1'));
             field.FieldType = FieldType.Regex;
-            Assert.True(field.IsValaidChar('1'));
+            Assert.True(field.IsValidChar('1'));
             field.Regex = "[0-9]<<&>>Y";
-            Assert.True(field.IsValaidChar('a'));
-            Assert.False(field.IsValaidChar('1'));
+            Assert.True(field.IsValidChar('a'));
+            Assert.False(field.IsValidChar('1'));
             field.id = "F1";
             field.OCRResult = "123";
             Assert.Equal("F1", field.id);

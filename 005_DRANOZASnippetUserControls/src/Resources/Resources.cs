@@ -110,7 +110,6 @@ namespace DRANOZA.Snippet.UserControls.Resources
         public static DataTable GetCurrentCultureDataTable(DataTable dtInput)
         {
             // The table is changed in place, and the same instance is returned.
-            DataTable dtOutput = dtInput;
             if (dtInput != null)
             {
                 foreach (DataColumn dc in dtInput.Columns)
@@ -131,7 +130,7 @@ namespace DRANOZA.Snippet.UserControls.Resources
                     }
                 }
             }
-            return dtOutput;
+            return dtInput;
         }
 
         /// <summary>
@@ -143,11 +142,9 @@ namespace DRANOZA.Snippet.UserControls.Resources
         {
             // The definitions are changed in place, and the same list is returned. Null or empty
             // input is returned as is.
-            List<FieldDef> fields1 = fields;
-
             if (fields != null && fields.Count > 0)
             {
-                foreach (FieldDef field in fields1)
+                foreach (FieldDef field in fields)
                 {
                     field.Caption = GetCurrentCultureString(field.Caption);
                     field.Description = GetCurrentCultureString(field.Description);
@@ -158,7 +155,7 @@ namespace DRANOZA.Snippet.UserControls.Resources
                     field.RegexDescription = GetCurrentCultureString(field.RegexDescription);
                 }
             }
-            return fields1;
+            return fields;
         }
 
         /// <summary>
