@@ -29,16 +29,16 @@ namespace RenmeTix.WorkBench.Tests
         public void EntryFieldInfoCharRules()
         {
             var date = Info(FieldType.Date);
-            Assert.True(date.IsValaidChar('7') && date.IsValaidChar(' '));
-            Assert.False(date.IsValaidChar('a'));
+            Assert.True(date.IsValidChar('7') && date.IsValidChar(' '));
+            Assert.False(date.IsValidChar('a'));
             var letters = Info(FieldType.Letter);
             letters.Inclueinfo = "-";
             letters.Exceptinfo = "Q";
-            Assert.True(letters.IsValaidChar('b') && letters.IsValaidChar('-'));
-            Assert.False(letters.IsValaidChar('q') || letters.IsValaidChar('1'));
+            Assert.True(letters.IsValidChar('b') && letters.IsValidChar('-'));
+            Assert.False(letters.IsValidChar('q') || letters.IsValidChar('1'));
             var noDigits = Info(FieldType.Regex, regex: "[0-9]<<&>>Y");
-            Assert.True(noDigits.IsValaidChar('a'));
-            Assert.False(noDigits.IsValaidChar('5'));
+            Assert.True(noDigits.IsValidChar('a'));
+            Assert.False(noDigits.IsValidChar('5'));
         }
 
         [Fact]

@@ -471,7 +471,7 @@ namespace RenmeTix.WorkBench.Controls
             if (CharCaseing.Upper == CurrentField.CharCaseing)
                 e.KeyChar = char.ToUpper(e.KeyChar);
             if (!char.IsControl(e.KeyChar)
-                && !CurrEntryFieldInfo.IsValaidChar(e.KeyChar))
+                && !CurrEntryFieldInfo.IsValidChar(e.KeyChar))
             {
                 // Setting the character to '\0' drops the keystroke. Control keys such as
                 // Backspace and Enter always pass through.

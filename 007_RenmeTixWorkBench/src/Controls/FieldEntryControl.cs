@@ -188,7 +188,7 @@ namespace RenmeTix.WorkBench.Controls
         /// <summary>
         /// 处理步骤
         /// </summary>
-        public MINOLIA.BANK.Core.Model.ProcessStep Step
+        public ProcessStep Step
         {
             get;
             set;
@@ -217,7 +217,7 @@ namespace RenmeTix.WorkBench.Controls
         /// </summary>
         /// <param name="ch"></param>
         /// <returns></returns>
-        public Boolean IsValaidChar(char ch)
+        public Boolean IsValidChar(char ch)
         {
             // Exceptinfo is checked first and always wins: an excluded character is rejected even
             // if the type or Inclueinfo would allow it. The character is upper-cased first, so
@@ -372,7 +372,7 @@ namespace RenmeTix.WorkBench.Controls
         }
 
         /// <summary>
-        /// Shared punctuation set for the ALPHA, DIGIT_CHAR and GENERAL_CHAR types. Space is
+        /// Shared punctuation set for the LetterSymbol, NumberSymbol and NumberLetterSymbol types. Space is
         /// allowed separately in every case.
         /// </summary>
         const String symbol = ",.<>?/;:\"[]{}\\|=+-_()*&^%$#@!~";
@@ -384,18 +384,18 @@ namespace RenmeTix.WorkBench.Controls
     /// Process-wide keystroke counters shared by every FieldEntryControl. Only the valid and
     /// invalid counts are updated in this file; Clear resets them all.
     /// </summary>
-    public static class KeystokeStatistic
+    public static class KeystrokeStatistic
     {
-        public static int ValidKeystokeCount;
-        public static int InvalidKeystokeCount;
+        public static int ValidKeystrokeCount;
+        public static int InvalidKeystrokeCount;
         public static int CharsCount;
         public static int FieldsCount;
         public static int Tchars;
         public static TimeSpan SuspendTimeSpan = TimeSpan.Zero;
         public static void Clear()
         {
-            ValidKeystokeCount = 0;
-            InvalidKeystokeCount = 0;
+            ValidKeystrokeCount = 0;
+            InvalidKeystrokeCount = 0;
             CharsCount = 0;
             FieldsCount = 0;
             Tchars = 0;
@@ -533,9 +533,9 @@ namespace RenmeTix.WorkBench.Controls
             }
             set
             {
-                // tempKey is reset so the KeyUp that follows a programmatic assignment does not
+                // lastKeyDown is reset so the KeyUp that follows a programmatic assignment does not
                 // match an earlier KeyDown.
-                tempKey = Keys.None;
+                lastKeyDown = Keys.None;
                 //在给文本框赋值之前首先需要先检查字段是否设置了最大长度
                 //如果存在最大长度为非0的值则需要截取字符串进行赋值
                 textBox.Text = textBox.MaxLength > 0 && value.Length > textBox.MaxLength ? value.Substring(0, textBox.MaxLength) : value;
@@ -571,9 +571,7 @@ namespace RenmeTix.WorkBench.Controls
 
         string GetLastWord(string str, int i)
         {
-            string tmp = str;
-
-            var match = m_regexWord.Match(tmp, i);
+            var match = m_regexWord.Match(str, i);
 
             return match.Value;
         }
@@ -620,10 +618,9 @@ namespace RenmeTix.WorkBench.Controls
             }
             // The list is looked up by name in its parent and hidden after a choice.
             if (lb == null || lb.Parent == null) return;
-            var lb3 = lb.Parent.Controls.Find("querylb", false);
-            if (lb3.Length == 0) return;
-            var lb4 = (QueryListBox)lb3[0];
-            lb4.Hide();
+            var controls = lb.Parent.Controls.Find("querylb", false);
+            if (controls.Length == 0) return;
+            ((QueryListBox)controls[0]).Hide();
 
         }
 
@@ -636,9 +633,9 @@ namespace RenmeTix.WorkBench.Controls
         }
         void TextBoxEx_MouseClick(object sender, MouseEventArgs e)
         {
-            Control[] temp = CatchHost.Controls.Find("querylb", false);
-            if (temp.Length == 0) return;
-            var lb = (QueryListBox)temp[0];
+            Control[] controls = CatchHost.Controls.Find("querylb", false);
+            if (controls.Length == 0) return;
+            var lb = (QueryListBox)controls[0];
             lb.Hide();
         }
         #endregion
@@ -693,11 +690,11 @@ namespace RenmeTix.WorkBench.Controls
         {
             // A single list named "querylb" in CatchHost is reused across all fields. It is
             // created and wired the first time it is needed.
-            Control[] tmp = CatchHost.Controls.Find("querylb", false);
+            Control[] controls = CatchHost.Controls.Find("querylb", false);
             QueryListBox lb;
-            if (tmp.Length != 0)
+            if (controls.Length != 0)
             {
-                lb = (QueryListBox)tmp[0];
+                lb = (QueryListBox)controls[0];
             }
             else
             {
@@ -737,7 +734,7 @@ namespace RenmeTix.WorkBench.Controls
 
             // Clearing the current cell means the first Down, Up, Left or Right selects cell [0,0]
             // instead of moving.
-            lb.CurrentCell = (DataGridViewCell)null;
+            lb.CurrentCell = null;
             lb.Show();
 
 
@@ -835,14 +832,14 @@ namespace RenmeTix.WorkBench.Controls
 
             // Control characters such as Backspace and Enter bypass validation and count as valid
             // keystrokes. A rejected character is replaced with NUL so it never reaches the box.
-            if (!Char.IsControl(e.KeyChar) && FieldInfo.IsValaidChar(e.KeyChar) == false)
+            if (!Char.IsControl(e.KeyChar) && FieldInfo.IsValidChar(e.KeyChar) == false)
             {
                 e.KeyChar = (char)0;
-                KeystokeStatistic.InvalidKeystokeCount++;
+                KeystrokeStatistic.InvalidKeystrokeCount++;
             }
             else
             {
-                KeystokeStatistic.ValidKeystokeCount++;
+                KeystrokeStatistic.ValidKeystrokeCount++;
             }
 
             // Enter is swallowed so a single-line box does not beep. Moving to the next field is
@@ -852,7 +849,7 @@ namespace RenmeTix.WorkBench.Controls
                 e.Handled = true;
             }
         }
-        Keys tempKey = Keys.None;
+        Keys lastKeyDown = Keys.None;
         private void textBox_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.C)
@@ -861,7 +858,7 @@ namespace RenmeTix.WorkBench.Controls
                     this.textBox.SelectAll();
             }
             // The key is remembered so KeyUp only acts on a key whose press started in this box.
-            tempKey = e.KeyCode;
+            lastKeyDown = e.KeyCode;
 
             // Arrow keys and Enter drive the suggestion list only while a data source with rows
             // exists and text is present. Any other key hides the list.
@@ -875,9 +872,9 @@ namespace RenmeTix.WorkBench.Controls
                 return;
             }
 
-            var temp = CatchHost.Controls.Find("querylb", false);
-            if (temp.Length == 0) return;
-            var lb = (QueryListBox)temp[0];
+            var controls = CatchHost.Controls.Find("querylb", false);
+            if (controls.Length == 0) return;
+            var lb = (QueryListBox)controls[0];
             if (!lb.Visible) return;
             // The key is suppressed so arrows move the list selection and not the caret.
             e.SuppressKeyPress = true;
@@ -938,7 +935,7 @@ namespace RenmeTix.WorkBench.Controls
             if (FieldInfo == null) return;
             // A KeyUp whose KeyDown happened elsewhere, for example focus arriving by Enter from
             // the previous field, is ignored, so one Enter does not skip two fields.
-            if (e.KeyCode == tempKey)
+            if (e.KeyCode == lastKeyDown)
             {
                 // The field is committed on F1, F2, F12 or Enter, or when it is full. The Left,
                 // Tab and Shift exclusions keep navigation keys from committing a full field.
@@ -1055,16 +1052,16 @@ namespace RenmeTix.WorkBench.Controls
                 if (value.Length > 0)
                 {
                     //日期类型特有的例外
-                    bool proFlag = true;
+                    bool needDateCheck = true;
                     // A date equal to Inclueinfo is treated as a special value. It skips date
                     // checks but still goes through the regex below.
                     if (field.Inclueinfo.Length > 0)
                     {
                         if (value == field.Inclueinfo)
-                            proFlag = false;
+                            needDateCheck = false;
                     }
 
-                    if (proFlag)
+                    if (needDateCheck)
                     {
                         bool error = false;
                         bool canFutureDate = field.CanFutureDate;
@@ -1076,38 +1073,38 @@ namespace RenmeTix.WorkBench.Controls
                         }
                         else
                         {
-                            var temp = value;
-                            DateTime test = DateTime.Now;
+                            var dateText = value;
+                            DateTime date = DateTime.Now;
 
-                            if (temp.Length == 6)
+                            if (dateText.Length == 6)
                             {
-                                var tempY = temp.Substring(4);
+                                var yearText = dateText.Substring(4);
 
                                 // The pivot is the current two-digit year. If it is 25, "010526"
-                                // becomes "01052019" and "010524" becomes "01052024". A year that
+                                // becomes "01051926" and "010524" becomes "01052024". A year that
                                 // is not a number is a format error.
                                 int year;
-                                if (!int.TryParse(tempY, out year))
+                                if (!int.TryParse(yearText, out year))
                                 {
                                     error = true;
                                 }
                                 else if (year > DateTime.Today.Year % 100)
                                 {
-                                    temp = temp.Substring(0, 4) + "19" + tempY;
+                                    dateText = dateText.Substring(0, 4) + "19" + yearText;
 
                                 }
                                 else
                                 {
-                                    temp = temp.Substring(0, 4) + "20" + tempY;
+                                    dateText = dateText.Substring(0, 4) + "20" + yearText;
                                 }
                             }
                             try
                             {
-                                test = DateTime.Parse(
-                                    temp.Substring(4) + "-" + temp.Substring(0, 2) + "-" + temp.Substring(2, 2));
+                                date = DateTime.Parse(
+                                    dateText.Substring(4) + "-" + dateText.Substring(0, 2) + "-" + dateText.Substring(2, 2));
                                 // On success the box is rewritten with a four-digit year, so a
                                 // six-digit entry expands to eight.
-                                textBox.Text = temp;
+                                textBox.Text = dateText;
                             }
                             catch
                             {
@@ -1118,7 +1115,7 @@ namespace RenmeTix.WorkBench.Controls
                             {
                                 // Only dates after today count as future dates; today itself is
                                 // allowed.
-                                if (test > DateTime.Today)
+                                if (date > DateTime.Today)
                                 {
 
                                     //如果不允许未来日期
@@ -1155,15 +1152,14 @@ namespace RenmeTix.WorkBench.Controls
                 //正则验证
                 Regex regCheck = new Regex(regex[0]);
                 /*正则包含的值 正则验证结果为false*/
-                Boolean error = false;
-                error = !regCheck.IsMatch(value);
+                Boolean error = !regCheck.IsMatch(value);
                 if (regex.Length > 1 && !string.IsNullOrEmpty(regex[1]))
                 {
                     // Here the whole-value regex also inverts on a leading "Y", the same rule as
                     // the per-character check. The error text comes from CaseFormField, not from
                     // the field's own RegexDescription.
-                    var incloud = regex[1].Substring(0, 1) == "Y";
-                    if (incloud)
+                    var isInclude = regex[1].Substring(0, 1) == "Y";
+                    if (isInclude)
                     {
                         error = !error;
                     }

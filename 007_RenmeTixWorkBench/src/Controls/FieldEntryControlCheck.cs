@@ -32,7 +32,7 @@ namespace RenmeTix.WorkBench.Controls
         private readonly object notifySwitchFocus = new object();
         private readonly object notifyTextChanged = new object();
         private readonly object notifyError = new object();
-        private Keys tempKey;
+        private Keys lastKeyDown;
 
         #endregion
 
@@ -70,9 +70,9 @@ namespace RenmeTix.WorkBench.Controls
             {
                 lblName.Text = Resources.Resources.GetCurrentCultureString(FieldInfo.FieldCaption) + ":";
                 label.Text = Resources.Resources.GetCurrentCultureString(FieldInfo.FieldDescription);
-                int sWith = Math.Max(label.PreferredSize.Width + lblName.PreferredWidth, newWidth);
-                Size = new Size(sWith + 1, label.PreferredSize.Height + 10 + textBox.Size.Height);
-                textBox.Size = new Size(sWith, textBox.PreferredSize.Height * rowsCount);
+                int contentWidth = Math.Max(label.PreferredSize.Width + lblName.PreferredWidth, newWidth);
+                Size = new Size(contentWidth + 1, label.PreferredSize.Height + 10 + textBox.Size.Height);
+                textBox.Size = new Size(contentWidth, textBox.PreferredSize.Height * rowsCount);
             }
             else
             {
@@ -147,7 +147,7 @@ namespace RenmeTix.WorkBench.Controls
             }
             set
             {
-                tempKey = Keys.None;
+                lastKeyDown = Keys.None;
                 // Values longer than a non-zero MaxLength are truncated. A null value throws.
                 textBox.Text = textBox.MaxLength > 0 && value.Length > textBox.MaxLength ? value.Substring(0, textBox.MaxLength) : value;
             }
@@ -179,8 +179,7 @@ namespace RenmeTix.WorkBench.Controls
 
         string GetLastWord(string str, int i)
         {
-            string strTemp = str;
-            Match m = m_regexWord.Match(strTemp, i);
+            Match m = m_regexWord.Match(str, i);
             return m.Value;
         }
         #endregion
@@ -338,7 +337,7 @@ namespace RenmeTix.WorkBench.Controls
 
         #endregion
 
-        #region Implement INotifyPropertyChanged
+        #region 事件
 
         /// <summary>
         /// 字符串值发生变化的时候触发
@@ -436,14 +435,14 @@ namespace RenmeTix.WorkBench.Controls
             // Control characters such as backspace always pass. Other characters rejected by the
             // field are replaced with '\0' so they are not inserted, and they are counted as
             // invalid keystrokes.
-            if (!char.IsControl(e.KeyChar) && !FieldInfo.IsValaidChar(e.KeyChar))
+            if (!char.IsControl(e.KeyChar) && !FieldInfo.IsValidChar(e.KeyChar))
             {
                 e.KeyChar = '\0';
-                KeystokeStatistic.InvalidKeystokeCount++;
+                KeystrokeStatistic.InvalidKeystrokeCount++;
             }
             else
             {
-                KeystokeStatistic.ValidKeystokeCount++;
+                KeystrokeStatistic.ValidKeystrokeCount++;
             }
             // Enter is swallowed here so a single-line box does not beep. Its effect is handled in
             // KeyUp.
@@ -461,7 +460,7 @@ namespace RenmeTix.WorkBench.Controls
                     textBox.SelectAll();
             }
 
-            tempKey = e.KeyCode;
+            lastKeyDown = e.KeyCode;
             if (Text.Length <= 0 || CustomAutoCompleteSource == null
                 || CustomAutoCompleteSource.Rows.Count <= 0) return;
 
@@ -520,9 +519,9 @@ namespace RenmeTix.WorkBench.Controls
         {
             if (FieldInfo == null) return;
             // Acts only when KeyUp belongs to the key that KeyDown recorded. Setting Text resets
-            // tempKey to None, so a KeyUp that follows a programmatic set is ignored and a held
+            // lastKeyDown to None, so a KeyUp that follows a programmatic set is ignored and a held
             // key is not acted on twice.
-            if (e.KeyCode == tempKey)
+            if (e.KeyCode == lastKeyDown)
             {
                 // F1/F2 always go to the focus-switch handler without validation. Return, F12, or
                 // reaching MaxLength with any key except Left, Tab or Shift first validates and
@@ -713,22 +712,21 @@ namespace RenmeTix.WorkBench.Controls
                 var regexes = Regex.Split(pattern, @"<<&>>");
 
                 var reg = new Regex(regexes[0]);
-                bool isValid = false;
-                // isValid holds the failure flag despite its name. It is true when the value does
-                // NOT match the pattern, and a "Y" flag after <<&>> inverts it so a match counts
-                // as failure. When it is true, the method returns false.
-                isValid = !reg.IsMatch(value);
+                // isInvalid is true when the value does NOT match the pattern, and a "Y" flag after
+                // <<&>> inverts it so a match counts as failure. When it is true, the method
+                // returns false.
+                bool isInvalid = !reg.IsMatch(value);
                 if (regexes.Length > 1 && !string.IsNullOrEmpty(regexes[1]))
                 {
                     // Only the first character of the flag part is checked; "Y,N" inverts, while
                     // anything else such as "N,N" leaves the result as is.
-                    var trueOrFalse = (regexes[1].Substring(0, 1) == "Y");
-                    if (trueOrFalse)
+                    var invert = (regexes[1].Substring(0, 1) == "Y");
+                    if (invert)
                     {
-                        isValid = !isValid;
+                        isInvalid = !isInvalid;
                     }
                 }
-                if (isValid)
+                if (isInvalid)
                 {
                     errorProvider.SetError(this, FieldInfo.CaseFormField.RegexDescription);
                     var handler = (EventHandler)Events[notifyError];

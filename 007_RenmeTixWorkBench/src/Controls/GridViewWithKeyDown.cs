@@ -683,7 +683,7 @@ namespace RenmeTix.WorkBench.Controls
             // Control characters such as Backspace are always allowed through. Rejected characters
             // become '\0', which suppresses the character; the case conversion that follows does
             // not change it. Every keystroke is counted as valid or invalid.
-            if (!char.IsControl(e.KeyChar) && !_Fields[CurrentCell.ColumnIndex].IsValaidChar(e.KeyChar))
+            if (!char.IsControl(e.KeyChar) && !_Fields[CurrentCell.ColumnIndex].IsValidChar(e.KeyChar))
             {
                 e.KeyChar = '\0';
                 if (charCaseing == "Upper")
@@ -692,7 +692,7 @@ namespace RenmeTix.WorkBench.Controls
                     e.KeyChar = char.ToLower(e.KeyChar);
                 else if (charCaseing == "None")
                     e.KeyChar = e.KeyChar;
-                KeystokeStatistic.InvalidKeystokeCount++;
+                KeystrokeStatistic.InvalidKeystrokeCount++;
             }
             else
             {
@@ -702,7 +702,7 @@ namespace RenmeTix.WorkBench.Controls
                     e.KeyChar = char.ToLower(e.KeyChar);
                 else if (charCaseing == "None")
                     e.KeyChar = e.KeyChar;
-                KeystokeStatistic.ValidKeystokeCount++;
+                KeystrokeStatistic.ValidKeystrokeCount++;
             }
         }
 

@@ -472,7 +472,7 @@ namespace RenmeTix.WorkBench.Controls
             if (CurrentField.CharCaseing == CharCaseing.Upper) e.KeyChar = char.ToUpper(e.KeyChar);
 
             //最后验证合法性
-            if (!char.IsControl(e.KeyChar) && !CurrEntryFieldInfo.IsValaidChar(e.KeyChar))
+            if (!char.IsControl(e.KeyChar) && !CurrEntryFieldInfo.IsValidChar(e.KeyChar))
             {
                 e.KeyChar = '\0';
             }

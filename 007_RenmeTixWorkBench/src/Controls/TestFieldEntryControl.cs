@@ -44,7 +44,7 @@ namespace RenmeTix.WorkBench.Controls
         /// Key of the last KeyDown in this box. KeyUp acts only when the released key equals it, so
         /// a key-up whose press went elsewhere is ignored.
         /// </summary>
-        private Keys tempKey = Keys.None;
+        private Keys lastKeyDown = Keys.None;
         private IContainer components = null;
         private Label label = null;
         public Label lblName = null;
@@ -158,7 +158,7 @@ namespace RenmeTix.WorkBench.Controls
             set
             {
                 // A replaced value is not a keystroke, so a pending key-up must not act on it.
-                tempKey = Keys.None;
+                lastKeyDown = Keys.None;
                 // Longer values are cut to a non-zero MaxLength before localising: 12 characters
                 // with MaxLength 10 keep the first 10. Null throws.
                 textBox.Text = Resources.Resources.GetCurrentCultureString(textBox.MaxLength > 0 && value.Length > textBox.MaxLength
@@ -181,8 +181,7 @@ namespace RenmeTix.WorkBench.Controls
 
         private string GetLastWord(string str, int i)
         {
-            string ss = str;
-            Match match =   m_regexWord.Match(ss, i);
+            Match match = m_regexWord.Match(str, i);
             return match.Value;
         }
 
@@ -287,10 +286,10 @@ namespace RenmeTix.WorkBench.Controls
                     else TextBoxEx_MouseClick(null, null);
                 }
             }
-            var temp = (EventHandler) Events[notifyTextChanged];
-            if (temp != null)
+            var handler = (EventHandler) Events[notifyTextChanged];
+            if (handler != null)
             {
-                temp(this, e);
+                handler(this, e);
             }
         }
 
@@ -405,7 +404,7 @@ namespace RenmeTix.WorkBench.Controls
                 if (textBox.SelectionLength == 0)
                     textBox.SelectAll();
             }            
-            tempKey = e.KeyCode;            
+            lastKeyDown = e.KeyCode;            
             if (!(Text.Length > 0 && CustomAutoCompleteSource != null && CustomAutoCompleteSource.Rows.Count > 0)) return;
             if (((e.KeyCode == Keys.Down) || (e.KeyCode == Keys.Up) || (e.KeyCode == Keys.Right) ||
                  (e.KeyCode == Keys.Left) || (e.KeyCode == Keys.Return)))
@@ -462,7 +461,7 @@ namespace RenmeTix.WorkBench.Controls
         private void textBox_KeyUp(object sender, KeyEventArgs e)
         {
             if (FieldInfo == null) return;
-            if (e.KeyCode == tempKey)
+            if (e.KeyCode == lastKeyDown)
             {
                 // Commits on F1, F2, F12 or Enter, or when the text reaches MaxLength with a key
                 // other than Left, Tab or Shift.
@@ -470,15 +469,15 @@ namespace RenmeTix.WorkBench.Controls
                     (textBox.Text.Length == textBox.MaxLength && e.KeyCode != Keys.Left && e.KeyCode != Keys.Tab &&
                      e.KeyCode != Keys.ShiftKey))
                 {
-                    EventHandler temp = (EventHandler) Events[notifySwitchFocus];
+                    EventHandler handler = (EventHandler) Events[notifySwitchFocus];
                     if (Valid(FieldInfo, textBox.Text))
                     {
                         // Stored only when valid. NotifySwitchFocus is raised only for Enter, so
                         // F-keys and reaching MaxLength store without moving on.
                         FieldInfo.CaseFormField.DefaultValue = textBox.Text.Trim();
-                        if (temp != null && e.KeyCode == Keys.Return)
+                        if (handler != null && e.KeyCode == Keys.Return)
                         {
-                            temp(this, e);
+                            handler(this, e);
                         }
                     }
                     e.Handled = true;
@@ -488,10 +487,10 @@ namespace RenmeTix.WorkBench.Controls
                     // Letter or digit keys raise NotifyLookup only when CatchBaseID is not empty.
                     if ((char.IsLetterOrDigit((char) e.KeyValue)) && FieldInfo.CatchBaseID != "")
                     {
-                        var temp = (EventHandler) Events[notifyLookup];
-                        if (temp != null)
+                        var handler = (EventHandler) Events[notifyLookup];
+                        if (handler != null)
                         {
-                            temp(this, EventArgs.Empty);
+                            handler(this, EventArgs.Empty);
                         }
                     }
                 }
@@ -544,10 +543,10 @@ namespace RenmeTix.WorkBench.Controls
                 {
                     errorProvider.SetError(this, FieldInfo.CaseFormField.RegexDescription);
                     // Raised only for pattern failures, not for date or length failures.
-                    var error = (EventHandler) Events[notifyError];
-                    if (error != null)
+                    var handler = (EventHandler) Events[notifyError];
+                    if (handler != null)
                     {
-                        error(this, EventArgs.Empty);
+                        handler(this, EventArgs.Empty);
                     }
                     return false;
                 }
@@ -556,16 +555,16 @@ namespace RenmeTix.WorkBench.Controls
             {
                 if (value.Length > 0)
                 {
-                    bool ifFlags = true;
+                    bool needDateCheck = true;
                     if (field.Inclueinfo.Length > 0)
                     {
                         // A value equal to Inclueinfo skips the date checks and passes.
-                        if (value == field.Inclueinfo) ifFlags = false; // 不允许 空日期
+                        if (value == field.Inclueinfo) needDateCheck = false; // 不允许 空日期
                     }
-                    if (ifFlags)
+                    if (needDateCheck)
                     {
                         bool isError = false;
-                        bool checkDate = field.CanFutureDate;
+                        bool canFutureDate = field.CanFutureDate;
                         bool isFuture = false;
                         // Only MMDDYY or MMDDYYYY: first two digits month, next two day.
                         if (!((value.Length == 6) || (value.Length == 8)))
@@ -613,7 +612,7 @@ namespace RenmeTix.WorkBench.Controls
                                 // Today passes; only later days need CanFutureDate.
                                 if (date > DateTime.Today)
                                 {
-                                    if (!checkDate)
+                                    if (!canFutureDate)
                                     {
                                         isError = true;
                                         isFuture = true;

@@ -8,8 +8,8 @@ using RenmeTix.WorkBench.Resources;
 namespace RenmeTix.WorkBench.Controls
 {
     /// <summary>
-    /// TextBox that filters keystrokes through FieldInfo.IsValaidChar, counts them in
-    /// KeystokeStatistic, and on Enter or Tab key-up validates and raises NotifySwitchFocus.
+    /// TextBox that filters keystrokes through FieldInfo.IsValidChar, counts them in
+    /// KeystrokeStatistic, and on Enter or Tab key-up validates and raises NotifySwitchFocus.
     /// </summary>
     public class TextBoxWithCheck : TextBox
     {
@@ -70,15 +70,15 @@ namespace RenmeTix.WorkBench.Controls
                 return;
             // Control characters such as Backspace always pass and count as valid; any other
             // rejected character is blanked to '\0' and counted as invalid.
-            if (!char.IsControl(e.KeyChar) && !FieldInfo.IsValaidChar(e.KeyChar))
+            if (!char.IsControl(e.KeyChar) && !FieldInfo.IsValidChar(e.KeyChar))
             {
                 e.KeyChar = '\0';
-                KeystokeStatistic.InvalidKeystokeCount++;
+                KeystrokeStatistic.InvalidKeystrokeCount++;
             }
             else
             {
                 // 用于管控字符计数
-                KeystokeStatistic.ValidKeystokeCount++;
+                KeystrokeStatistic.ValidKeystrokeCount++;
             }
             // Enter inserts nothing; it is handled in KeyUp.
             if ((e.KeyChar == '\r') || (e.KeyChar == '\n'))
@@ -92,14 +92,14 @@ namespace RenmeTix.WorkBench.Controls
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
             {
                 e.SuppressKeyPress = true;
-                EventHandler temp = (EventHandler)Events[notifySwitchFocus];
+                EventHandler handler = (EventHandler)Events[notifySwitchFocus];
 
                 // NotifySwitchFocus is raised only when the value passes Valid.
                 if (Valid(fieldInfo, this.Text))
                 {
-                    if (temp != null)
+                    if (handler != null)
                     {
-                        temp(this, EventArgs.Empty);
+                        handler(this, EventArgs.Empty);
                     }
                 }
             }
@@ -175,17 +175,17 @@ namespace RenmeTix.WorkBench.Controls
             {
                 if (value.Length > 0)
                 {
-                    bool ifFlags = true;
+                    bool needDateCheck = true;
                     if (field.Inclueinfo.Length > 0)
                     {
                         // A value equal to Inclueinfo skips the date checks and passes.
                         if (value == field.Inclueinfo)
-                            ifFlags = false;// 不允许 空日期
+                            needDateCheck = false;// 不允许 空日期
                     }
-                    if (ifFlags)
+                    if (needDateCheck)
                     {
                         bool isError = false;
-                        bool checkDate = field.CanFutureDate;
+                        bool canFutureDate = field.CanFutureDate;
                         bool isFuture = false;
                         if (!((value.Length == 6) || (value.Length == 8)))
                         {
@@ -226,7 +226,7 @@ namespace RenmeTix.WorkBench.Controls
                             {
                                 if (date > DateTime.Today)
                                 {
-                                    if (!checkDate)
+                                    if (!canFutureDate)
                                     {
                                         isError = true;
                                         isFuture = true;
