@@ -205,7 +205,7 @@ namespace RenmeTix.WorkBench.Tests
 
             grid.CurrentCell = grid[0, 0];
             Clipboard.SetText("x\ty\r\n");
-            grid.DataGirdViewCellPaste();
+            grid.DataGridViewCellPaste();
             Assert.Equal(1, grid.RowCount);
             Assert.Equal(new object[] { "x", "y" }, new[] { grid[0, 0].Value, grid[1, 0].Value });
         }

@@ -44,7 +44,7 @@ namespace RenmeTix.WorkBench.Controls
         /// Set on every key release and cleared after a value is saved on Enter; nothing shown here
         /// reads it.
         /// </summary>
-        private bool flag = false;
+        private bool hasUnsavedInput = false;
 
         private Field currentField;
 
@@ -302,7 +302,7 @@ namespace RenmeTix.WorkBench.Controls
                             {
                                 return;
                             }
-                            flag = false;
+                            hasUnsavedInput = false;
                             // The value is copied back only when the clone at this index has the
                             // same name as the task's field, which keeps the two lists aligned by
                             // position.
@@ -362,7 +362,7 @@ namespace RenmeTix.WorkBench.Controls
 
         private void txtEntryValue_KeyUp(object sender, KeyEventArgs e)
         {
-            flag = true;
+            hasUnsavedInput = true;
             if (e.KeyCode != Keys.Return)
             {
                 validatePass = true;
@@ -398,23 +398,23 @@ namespace RenmeTix.WorkBench.Controls
             {
                 try
                 {
-                    string[] splitTemp = System.Text.RegularExpressions.Regex.Split(CurrentField.Regex.Trim(), "<<&>>");
-                    bool flag = false;
-                    string checkTemp = splitTemp[0];
-                    bool YesOrNo = splitTemp.Length > 1 && splitTemp[1].Trim() == "N,N";
-                    if (splitTemp.Length > 1)
+                    string[] regexParts = System.Text.RegularExpressions.Regex.Split(CurrentField.Regex.Trim(), "<<&>>");
+                    bool isExcluding = false;
+                    string pattern = regexParts[0];
+                    bool isMsgConfirm = regexParts.Length > 1 && regexParts[1].Trim() == "N,N";
+                    if (regexParts.Length > 1)
                     {
                         //获取exception info 字段，如果为true，则需要验证录入的值是否与验证规则不匹配
-                        flag = splitTemp[1].Split(',')[0] == "Y";
+                        isExcluding = regexParts[1].Split(',')[0] == "Y";
                     }
-                    validatePass = RegexValidate.IsMatch(txtEntryValue.Text.Trim(), checkTemp);
-                    if (flag)
+                    validatePass = RegexValidate.IsMatch(txtEntryValue.Text.Trim(), pattern);
+                    if (isExcluding)
                     {
                         validatePass = !validatePass;
                     }
                     if (validatePass == false)
                     {
-                        if (YesOrNo)
+                        if (isMsgConfirm)
                         {
                             // Choosing No leaves validatePass false, so the value is not saved.
                             // Choosing Yes shows the rule text but accepts the value.
@@ -531,9 +531,7 @@ namespace RenmeTix.WorkBench.Controls
                     // C2 uses the current culture and adds grouping, giving for example
                     // "¥12,345.67". The first character, taken as the currency symbol, is removed
                     // to leave "12,345.67".
-                    string amount1 = string.Format("{0:C2}", result);
-
-                    this.txtEntryValue.Text = amount1.Remove(0, 1);
+                    this.txtEntryValue.Text = string.Format("{0:C2}", result).Remove(0, 1);
                 }
             }
             // Rewriting Text puts the caret back at the start, so it is moved to the end so typing
@@ -614,7 +612,7 @@ namespace RenmeTix.WorkBench.Controls
                     Position = field.Cells[0].Position,
                     Order = field.Cells[0].Order
                 };
-                Field cFIield = new Field()
+                Field clonedField = new Field()
                 {
                     Caption = field.Caption,
                     CharCaseing = field.CharCaseing,
@@ -644,7 +642,7 @@ namespace RenmeTix.WorkBench.Controls
                     Order = field.Order,
                     ValueLength = field.ValueLength
                 };
-                ListField.Add(cFIield);
+                ListField.Add(clonedField);
             }
         }
 

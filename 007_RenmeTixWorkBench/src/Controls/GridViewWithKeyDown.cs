@@ -66,19 +66,19 @@ namespace RenmeTix.WorkBench.Controls
                 Columns.Clear();
                 for (int col = 0; col < _Fields.Count; col++)
                 {
-                    var colHeader = new DataGridViewTextBoxColumn();
-                    colHeader.Name = _Fields[col].FieldName;
-                    colHeader.HeaderText = _Fields[col].FieldCaption;
-                    colHeader.DataPropertyName = _Fields[col].FieldName;
-                    colHeader.SortMode = DataGridViewColumnSortMode.NotSortable;
+                    var column = new DataGridViewTextBoxColumn();
+                    column.Name = _Fields[col].FieldName;
+                    column.HeaderText = _Fields[col].FieldCaption;
+                    column.DataPropertyName = _Fields[col].FieldName;
+                    column.SortMode = DataGridViewColumnSortMode.NotSortable;
                     // The column keeps its field in Tag. The row operations instead read the
                     // List<EntryFieldInfo> kept in the grid's own Tag.
-                    colHeader.Tag = _Fields[col];
-                    Columns.Add(colHeader);
+                    column.Tag = _Fields[col];
+                    Columns.Add(column);
                     // A width of zero or less keeps the column's default width.
                     if (_Fields[col].ViewWidth > 0)
                     {
-                        colHeader.Width = _Fields[col].ViewWidth;
+                        column.Width = _Fields[col].ViewWidth;
                     }
                 }
             }
@@ -122,7 +122,7 @@ namespace RenmeTix.WorkBench.Controls
         /// </summary>
         private readonly object notifyPrevControl = new object();
 
-        public class NotifySwitchFocusFocusLookupEventArgs : EventArgs
+        public class NotifySwitchFocusLookupEventArgs : EventArgs
         {
             /// <summary>
             /// 当前录入格
@@ -135,7 +135,7 @@ namespace RenmeTix.WorkBench.Controls
                 set { cell = value; }
             }
 
-            public NotifySwitchFocusFocusLookupEventArgs(DataGridViewCell DGCell)
+            public NotifySwitchFocusLookupEventArgs(DataGridViewCell DGCell)
             {
                 cell = DGCell;
             }
@@ -272,7 +272,7 @@ namespace RenmeTix.WorkBench.Controls
                 // does.
                 if (handlerSwitchLookup != null)
                 {
-                    handlerSwitchLookup(this, new NotifySwitchFocusFocusLookupEventArgs(CurrentCell));
+                    handlerSwitchLookup(this, new NotifySwitchFocusLookupEventArgs(CurrentCell));
                     return ProcessTabKey(Keys.Tab);
                 }
                 else
@@ -338,8 +338,8 @@ namespace RenmeTix.WorkBench.Controls
                         case Keys.Up:
                         case Keys.Down:
                             {
-                                // Shift+arrow and Alt+arrow go to KeyDown subscribers instead of
-                                // extending the selection.
+                                // Shift+arrow (and Alt+Left/Up/Right below) go to KeyDown
+                                // subscribers instead of extending the selection.
                                 this.OnKeyDown(e);
                                 return true;
                             }
@@ -556,35 +556,35 @@ namespace RenmeTix.WorkBench.Controls
                 string[] regexList;
                 //默认符号分隔
                 regexList = Regex.Split(regexData, "<<&>>", RegexOptions.IgnoreCase);
-                string[] boloOboloorN = regexList[1].Split(',');
+                string[] regexFlags = regexList[1].Split(',');
                 if (regexList[0] != string.Empty)
                 {
                     Regex r = new Regex(regexList[0]);
-                    bool IsFalse = false;
+                    bool regexFailed = false;
                     // An empty value skips the regex check.
                     if (value.Length > 0)
                     {
-                        if (boloOboloorN[0] == "Y")
+                        if (regexFlags[0] == "Y")
                         {
                             if (r.IsMatch(value))
                             {
-                                IsFalse = true;
+                                regexFailed = true;
                             }
                         }
-                        if (boloOboloorN[0] == "N")
+                        if (regexFlags[0] == "N")
                         {
                             if (!r.IsMatch(value))
                             {
-                                IsFalse = true;
+                                regexFailed = true;
                             }
                         }
                     }
-                    if (IsFalse == true)
+                    if (regexFailed == true)
                     {
                         errorProvider.SetError(this, field.RegexDescription);
                         // Passing the regex does not clear the error text here; the later checks
                         // set or clear it.
-                        return !IsFalse;
+                        return !regexFailed;
                     }
                 }
             }
@@ -592,14 +592,14 @@ namespace RenmeTix.WorkBench.Controls
             {
                 if (value.Length > 0)
                 {
-                    bool false1 = false;
+                    bool isInvalidDate = false;
                     bool CanFutureDate = field.CanFutureDate;
                     bool IsFutureTime = false;
                     // A date must be 6 digits (MMDDYY) or 8 digits (MMDDYYYY). Any other non-empty
                     // length fails.
                     if (value.Length != 6 && value.Length != 8)
                     {
-                        false1 = true;
+                        isInvalidDate = true;
                     }
                     else
                     {
@@ -636,24 +636,24 @@ namespace RenmeTix.WorkBench.Controls
                         }
                         catch
                         {
-                            false1 = true;
+                            isInvalidDate = true;
                         }
-                        if (!false1)
+                        if (!isInvalidDate)
                         {
                             // Only dates after today are future dates. Today itself is accepted.
                             if (testTime > DateTime.Today)
                             {
                                 if (!CanFutureDate)
                                 {
-                                    false1 = true;
+                                    isInvalidDate = true;
                                     IsFutureTime = true;
                                 }
-                                else { false1 = false; }
+                                else { isInvalidDate = false; }
 
                             }
                         }
                     }
-                    if (false1)
+                    if (isInvalidDate)
                     {
                         if (IsFutureTime)
                         { errorProvider.SetError(this, "未来日期"); }
@@ -664,7 +664,7 @@ namespace RenmeTix.WorkBench.Controls
                     {
                         errorProvider.SetError(this, "");
                     }
-                    return !false1;
+                    return !isInvalidDate;
                 }
             }
             else if (value != "" && value.Length < field.Length)
@@ -763,7 +763,7 @@ namespace RenmeTix.WorkBench.Controls
                         {
                             if (this.m_bCanRowOper)
                             {
-                                DataGirdViewCellPaste();
+                                DataGridViewCellPaste();
                             }
                             break;
                         }
@@ -879,7 +879,7 @@ namespace RenmeTix.WorkBench.Controls
                         {
                             if (this.m_bCanRowOper)
                             {
-                                DataGirdViewCellPaste();
+                                DataGridViewCellPaste();
                             }
                             break;
                         }
@@ -1087,15 +1087,15 @@ namespace RenmeTix.WorkBench.Controls
                         else if (ColumnCount > 0)
                         {
                             var lstField = this.Tag as List<EntryFieldInfo>;
-                            foreach (var Field in lstField)
+                            foreach (var fieldInfo in lstField)
                             {
-                                if (Field.Cells != null)
+                                if (fieldInfo.Cells != null)
                                 {
                                     // A field's cell is removed only if its list is long enough to
                                     // contain the current row.
-                                    if ((CurrentCell.RowIndex + 1) <= Field.Cells.Count)
+                                    if ((CurrentCell.RowIndex + 1) <= fieldInfo.Cells.Count)
                                     {
-                                        Field.Cells.Remove(Field.Cells[CurrentCell.RowIndex]);
+                                        fieldInfo.Cells.Remove(fieldInfo.Cells[CurrentCell.RowIndex]);
                                     }
                                 }
                             }
@@ -1114,13 +1114,13 @@ namespace RenmeTix.WorkBench.Controls
                     else if (ColumnCount > 0)
                     {
                         var lstField = this.Tag as List<EntryFieldInfo>;
-                        foreach (var Field in lstField)
+                        foreach (var fieldInfo in lstField)
                         {
-                            if (Field.Cells != null)
+                            if (fieldInfo.Cells != null)
                             {
-                                if ((CurrentCell.RowIndex + 1) <= Field.Cells.Count)
+                                if ((CurrentCell.RowIndex + 1) <= fieldInfo.Cells.Count)
                                 {
-                                    Field.Cells.Remove(Field.Cells[CurrentCell.RowIndex]);
+                                    fieldInfo.Cells.Remove(fieldInfo.Cells[CurrentCell.RowIndex]);
                                 }
                             }
                         }
@@ -1293,7 +1293,7 @@ namespace RenmeTix.WorkBench.Controls
         /// <summary>
         /// 添加数据
         /// </summary>
-        public void DataGirdViewCellPaste()
+        public void DataGridViewCellPaste()
         {
             string s = Clipboard.GetText();
             if (String.IsNullOrEmpty(s)) return;

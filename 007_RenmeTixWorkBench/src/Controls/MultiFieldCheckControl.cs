@@ -43,7 +43,7 @@ namespace RenmeTix.WorkBench.Controls
         private Label lblSecond;
         private Label lblFirst;
 
-        public delegate void SubmitTaskDeleage();
+        public delegate void SubmitTaskDelegate();
 
         public object notifySubmitTaskChanged
         {
@@ -56,7 +56,7 @@ namespace RenmeTix.WorkBench.Controls
         /// key. The same key object must be set before subscribing and used again when
         /// SelectNextRow raises the event.
         /// </summary>
-        public event SubmitTaskDeleage SubmitTaskEvent
+        public event SubmitTaskDelegate SubmitTaskEvent
         {
             add
             {
@@ -114,7 +114,7 @@ namespace RenmeTix.WorkBench.Controls
                 // The flags "N,N" turn a failed match into a Yes/No question instead of a hard
                 // rejection.
                 bool isMsgConfirm = strRegex.Length > 1 && strRegex[1].Trim() == "N,N";
-                bool isIncluding = false;//是否验证不包括
+                bool isExcluding = false;//是否验证不包括
 
                 string pattern = strRegex[0];
 
@@ -122,11 +122,11 @@ namespace RenmeTix.WorkBench.Controls
                 {
                     // A first flag of "Y" inverts the test, so the value must NOT match the
                     // pattern.
-                    isIncluding = strRegex[1].Split(new char[] { ',' })[0] == "Y";
+                    isExcluding = strRegex[1].Split(new char[] { ',' })[0] == "Y";
                 }
                 validatePass = RegexValidate.IsMatch(txtResult.Text.Trim(), pattern);
 
-                if (isIncluding)
+                if (isExcluding)
                 {
                     validatePass = !validatePass;
                 }
@@ -195,39 +195,39 @@ namespace RenmeTix.WorkBench.Controls
         /// longer one. For "1234" and "1284" only index 2 is marked. For "12" and "1234",
         /// characters 2 and 3 of entry 2 are marked.
         /// </summary>
-        private void txtShow()
+        private void HighlightDifferences()
         {
             char[] ctext1 = txtEntry1.Text.ToCharArray();
             char[] ctext2 = txtEntry2.Text.ToCharArray();
             int textLength1 = ctext1.Length;
             int textLength2 = ctext2.Length;
-            int shortLenght = textLength1 <= textLength2 ? textLength1 : textLength2;
-            for (int i = 0; i < shortLenght; i++)
+            int shortLength = textLength1 <= textLength2 ? textLength1 : textLength2;
+            for (int i = 0; i < shortLength; i++)
             {
                 if (ctext1[i] != ctext2[i])
                 {
                     txtEntry1.Select(i, 1);
                     txtEntry2.Select(i, 1);
-                    ChangColor(txtEntry1);
-                    ChangColor(txtEntry2);
+                    ChangeColor(txtEntry1);
+                    ChangeColor(txtEntry2);
                 }
             }
             if (textLength1 > textLength2)
             {
                 txtEntry1.Select(textLength2, textLength1 - textLength2);
-                ChangColor(txtEntry1);
+                ChangeColor(txtEntry1);
             }
             else
             {
                 txtEntry2.Select(textLength1, textLength2 - textLength1);
-                ChangColor(txtEntry2);
+                ChangeColor(txtEntry2);
             }
             // Focus goes back to the result box so the checker can keep typing after the
             // highlight.
             txtResult.textBox.Focus();
         }
 
-        private void ChangColor(RichTextBox rtxt)
+        private void ChangeColor(RichTextBox rtxt)
         {
             rtxt.SelectionBackColor = Color.Blue;
             rtxt.SelectionColor = Color.White;
@@ -268,7 +268,7 @@ namespace RenmeTix.WorkBench.Controls
                 string entryUserName2 = currentTask.FieldCheck2[0].UserName;
                 BindExceptionCase(entryUserName1,entryUserName2);
                 InitEntryFieldControl(currCheckField);
-                txtShow();
+                HighlightDifferences();
             }
             catch (Exception ex)
             {
@@ -368,10 +368,8 @@ namespace RenmeTix.WorkBench.Controls
             if (caseCount == 1)
             {
                 var exceptionUserName = checkExceptinCase[0].UserName;
-                var first = entry1name;
-                var second = entry2name;
                 // Names are compared trimmed and without regard to case.
-                if (first.ToLower().Trim() == exceptionUserName.ToLower().Trim())
+                if (entry1name.ToLower().Trim() == exceptionUserName.ToLower().Trim())
                 {
                     if ("Y".Equals(ConfigurationManager.AppSettings["DisplayEntryUserName"]) && entry1name != string.Empty)
                     {
@@ -384,7 +382,7 @@ namespace RenmeTix.WorkBench.Controls
                     }
                     
                 }
-                else if (second.ToLower().Trim() == exceptionUserName.ToLower().Trim())
+                else if (entry2name.ToLower().Trim() == exceptionUserName.ToLower().Trim())
                 {
                     if ("Y".Equals(ConfigurationManager.AppSettings["DisplayEntryUserName"]) && entry2name != string.Empty)
                     {
@@ -402,9 +400,7 @@ namespace RenmeTix.WorkBench.Controls
             {
                 var exceptionUserName1 = checkExceptinCase[0].UserName;
                 var exceptionUserName2 = checkExceptinCase[1].UserName;
-                var first = entry1name;
-                var second = entry2name;
-                if (first.ToLower().Trim() == exceptionUserName1.ToLower().Trim())
+                if (entry1name.ToLower().Trim() == exceptionUserName1.ToLower().Trim())
                 {
                     if ("Y".Equals(ConfigurationManager.AppSettings["DisplayEntryUserName"]) && entry1name != string.Empty)
                     {
@@ -416,7 +412,7 @@ namespace RenmeTix.WorkBench.Controls
                         lblException1.Text = Resources.Resources.GetCurrentCultureString(checkExceptinCase[0].QuestionDescription);
                     }
                 }
-                else if (first.ToLower().Trim() == exceptionUserName2.ToLower().Trim())
+                else if (entry1name.ToLower().Trim() == exceptionUserName2.ToLower().Trim())
                 {
                     if ("Y".Equals(ConfigurationManager.AppSettings["DisplayEntryUserName"]) && entry1name != string.Empty)
                     {
@@ -429,7 +425,7 @@ namespace RenmeTix.WorkBench.Controls
                     }
                 }
 
-                if (second.ToLower().Trim() == exceptionUserName1.ToLower().Trim())
+                if (entry2name.ToLower().Trim() == exceptionUserName1.ToLower().Trim())
                 {
                     if ("Y".Equals(ConfigurationManager.AppSettings["DisplayEntryUserName"]) && entry2name != string.Empty)
                     {
@@ -441,7 +437,7 @@ namespace RenmeTix.WorkBench.Controls
                         lblException2.Text = Resources.Resources.GetCurrentCultureString(checkExceptinCase[0].QuestionDescription);
                     }
                 }
-                else if (second.ToLower().Trim() == exceptionUserName2.ToLower().Trim())
+                else if (entry2name.ToLower().Trim() == exceptionUserName2.ToLower().Trim())
                 {
                     if ("Y".Equals(ConfigurationManager.AppSettings["DisplayEntryUserName"]) && entry2name!=string.Empty)
                     {
@@ -478,7 +474,7 @@ namespace RenmeTix.WorkBench.Controls
             // the submit event, which is the signal that every field has been checked.
             if (index >= view.Rows.Count || index<0)
             {
-                SubmitTaskDeleage handler =(SubmitTaskDeleage)Events[notifySubmitTaskChanged];
+                SubmitTaskDelegate handler =(SubmitTaskDelegate)Events[notifySubmitTaskChanged];
                 if (handler != null)
                 {
                     handler();
@@ -596,8 +592,7 @@ namespace RenmeTix.WorkBench.Controls
                         text = text.Insert(text.Length - 2, ".");
                     }
                     decimal num = 0m;
-                    bool flag = decimal.TryParse(text, out num);
-                    if (flag)
+                    if (decimal.TryParse(text, out num))
                     {
                         // A value that parses to zero clears the box instead of showing "0.00".
                         if (num == decimal.Zero)
@@ -609,8 +604,7 @@ namespace RenmeTix.WorkBench.Controls
                             // "{0:C2}" uses the current culture's currency format. Remove(0, 1)
                             // drops its first character, so 1234.5 shown as a one-character symbol
                             // plus "1,234.50" ends up as "1,234.50".
-                            string text2 = string.Format("{0:C2}", num);
-                            txtResult.Text = text2.Remove(0, 1);
+                            txtResult.Text = string.Format("{0:C2}", num).Remove(0, 1);
                         }
                     }
                 }
@@ -652,8 +646,9 @@ namespace RenmeTix.WorkBench.Controls
                 try
                 {
                     Field curField = currentTask.FieldCheckResult[FieldIndex];
-                    // Numeric fields are reformatted as cents on every change, and amount fields
-                    // get their numeral text. For all other types the tips label echoes the input.
+                    // Amount fields are reformatted as cents on every change, and AmountUpper fields
+                    // get their Chinese numeral text. For all other types the tips label echoes the
+                    // input.
                     switch (curField.FieldType)
                     {
                         case FieldType.Amount:

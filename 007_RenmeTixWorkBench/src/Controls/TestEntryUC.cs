@@ -17,7 +17,7 @@ namespace RenmeTix.WorkBench.Controls
     {
         private EntryTask currentTask;
 
-        private bool flag;
+        private bool hasUnsavedInput;
 
         private DataTable dtTips;
 
@@ -292,8 +292,8 @@ namespace RenmeTix.WorkBench.Controls
                             }
                         }
 
-                        // flag is set on every key-up and cleared here once a value is accepted.
-                        flag = false;
+                        // hasUnsavedInput is set on every key-up and cleared here once a value is accepted.
+                        hasUnsavedInput = false;
 
                         //当生成的字段与原始字段相同时才进行赋值
                         if (CurrentField.Name == currentTask.EntryField[FieldIndex].Name)
@@ -342,18 +342,18 @@ namespace RenmeTix.WorkBench.Controls
                         // the separator starts with "Y", the match result is inverted, so the
                         // pattern then lists values that must not appear.
                         string[] regexArray = Regex.Split(CurrentField.Regex.Trim(), "<<&>>");
-                        bool regexFlag = false;
+                        bool isExcluding = false;
                         string regex = regexArray[0];
                         if (regexArray.Length > 1)
                         {
                             // Only the first comma-separated item after the separator is checked,
                             // and only an exact "Y" turns on inversion.
-                            regexFlag = regexArray[1].Split(',')[0] == "Y" ? true : false;
+                            isExcluding = regexArray[1].Split(',')[0] == "Y";
                         }
 
                         //正则判断
                         validatePass = RenmeTix.WorkBench.Utility.RegexValidate.IsMatch(txtEntryValue.Text.Trim(), regex);
-                        if (regexFlag)
+                        if (isExcluding)
                         {
                             validatePass = !validatePass;
                         }
@@ -431,7 +431,7 @@ namespace RenmeTix.WorkBench.Controls
         /// <param name="e"></param>
         private void txtEntryValue_KeyUp(object sender, KeyEventArgs e)
         {
-            flag = true;
+            hasUnsavedInput = true;
             // Any key other than Enter clears the failed state, so the next Enter checks the value
             // again instead of being ignored by the validatePass guard.
             if (e.KeyCode != System.Windows.Forms.Keys.Return)
@@ -502,37 +502,36 @@ namespace RenmeTix.WorkBench.Controls
         /// </summary>
         private void ConvertAmountKeyUp()
         {
-            string amoutCur = txtEntryValue.Text.Replace(",", "").Replace(".", "").Trim();
-            if (amoutCur.Length < 1)
+            string amountText = txtEntryValue.Text.Replace(",", "").Replace(".", "").Trim();
+            if (amountText.Length < 1)
             {
-                txtEntryValue.Text = Resources.Resources.GetCurrentCultureString(amoutCur);
+                txtEntryValue.Text = Resources.Resources.GetCurrentCultureString(amountText);
                 txtEntryValue.SelectionStart = txtEntryValue.Text.Length;
                 return;
             }
-            else if (amoutCur.Length == 1)
+            else if (amountText.Length == 1)
             {
-                amoutCur = "0.0" + amoutCur;
+                amountText = "0.0" + amountText;
             }
             else
             {
-                amoutCur = amoutCur.Insert(amoutCur.Length - 2, ".");
+                amountText = amountText.Insert(amountText.Length - 2, ".");
             }
             // The digits are read as a fixed two-decimal amount after separators are stripped:
             // typing "12345" becomes "123.45", and a single "5" becomes "0.05". An empty string
             // never reaches this parse because of the early return above.
-            decimal text = decimal.Parse(amoutCur, NumberStyles.Currency);
-            if (text == 0)
+            decimal amount = decimal.Parse(amountText, NumberStyles.Currency);
+            if (amount == 0)
             {
                 txtEntryValue.Text = string.Empty;
             }
             else
             {
-                string curTextTmp = string.Format("{0:C2}", text);
                 // The currency format puts a symbol before the number, so the first character is
                 // dropped and only the grouped figure such as "123.45" or "1,234.50" is written
                 // back. Writing the text here raises TextChanged again, which rebuilds the
                 // uppercase read-back from the new text.
-                txtEntryValue.Text = curTextTmp.Remove(0, 1);
+                txtEntryValue.Text = string.Format("{0:C2}", amount).Remove(0, 1);
             }
             // Rewriting Text moves the caret, so it is put back at the end and the next keystroke
             // appends instead of landing in the middle.
