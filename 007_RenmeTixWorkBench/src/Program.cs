@@ -25,10 +25,7 @@ namespace RenmeTix.WorkBench
                 }
             }
             // When another copy is found, Main returns without opening any window.
-            if (instanceFlag)
-            {
-            }
-            else
+            if (!instanceFlag)
             {
                 Application.EnableVisualStyles();
                 // Must run before the first window is created, so it comes before Application.Run.

@@ -13,7 +13,7 @@ namespace RenmeTix.WorkBench
         public static int TodayByteCout = 0;  /*播放次数个数*/
 
         /// <summary>
-        /// 快速进入账号
+        /// 登录成功后用户服务返回的用户资料
         /// </summary>
         public static DRANOZA.User.Client.Model.UserInfo UserInfo = null;
 

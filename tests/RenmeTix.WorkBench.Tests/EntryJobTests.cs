@@ -174,7 +174,7 @@ namespace RenmeTix.WorkBench.Tests
         {
             ConvertDateService dates = new ConvertDateService();
             Assert.Equal("贰零零玖", dates.YearToUpper(2009));
-            Assert.Equal(new[] { "零壹", "零贰", "叁", "零壹拾", "壹拾壹" }, new[] { 1, 2, 3, 10, 11 }.Select(dates.MonthtoUpper));
+            Assert.Equal(new[] { "零壹", "零贰", "叁", "零壹拾", "壹拾壹" }, new[] { 1, 2, 3, 10, 11 }.Select(dates.MonthToUpper));
             Assert.Equal("贰零贰肆年壹拾贰月零贰拾日", dates.DateToUpper(new DateTime(2024, 12, 20)));
             Assert.Equal("贰零贰肆年零壹月壹拾伍日", dates.DateToUpper(new DateTime(2024, 1, 15)));
             Assert.Equal("贰零贰肆年叁月零玖日", dates.DateToUpper(new DateTime(2024, 3, 9)));

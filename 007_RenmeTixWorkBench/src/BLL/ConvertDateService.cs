@@ -25,7 +25,7 @@ namespace RenmeTix.WorkBench.BLL
         /// <summary>
         /// 月份转换，如 1 为 "零壹"，11 为 "壹拾壹"
         /// </summary>
-        public string MonthtoUpper(int month)
+        public string MonthToUpper(int month)
         {
             return NumberToUpper(month, month < 3 || month == 10);
         }
@@ -35,7 +35,7 @@ namespace RenmeTix.WorkBench.BLL
         /// </summary>
         public string DateToUpper(DateTime date)
         {
-            return YearToUpper(date.Year) + "年" + MonthtoUpper(date.Month) + "月"
+            return YearToUpper(date.Year) + "年" + MonthToUpper(date.Month) + "月"
                 + NumberToUpper(date.Day, date.Day < 10 || date.Day % 10 == 0) + "日";
         }
 

@@ -560,7 +560,7 @@ namespace RenmeTix.WorkBench.Controls
                 string sTemp = txtEntryValue.Text;
                 dateUpper = convertDateService.YearToUpper(Convert.ToInt32(sTemp.Substring(0, 4)))
                     + "年"
-                    + convertDateService.MonthtoUpper(Convert.ToInt32(sTemp.Substring(4, 2))) + "月";
+                    + convertDateService.MonthToUpper(Convert.ToInt32(sTemp.Substring(4, 2))) + "月";
                 DisplayError(Resources.Resources.GetMessage("Msg_Exception_Date_Error"));
                 validateSta = false;
             }

@@ -557,7 +557,7 @@ namespace RenmeTix.WorkBench.Controls
             else if (txtEntryValue.Text.Length == 6)
             {
                 string dateStr = txtEntryValue.Text;
-                dateUpper = cDateService.YearToUpper(Convert.ToInt32(dateStr.Substring(0, 4))) + "年" + cDateService.MonthtoUpper(Convert.ToInt32(dateStr.Substring(4, 2))) + "月";
+                dateUpper = cDateService.YearToUpper(Convert.ToInt32(dateStr.Substring(0, 4))) + "年" + cDateService.MonthToUpper(Convert.ToInt32(dateStr.Substring(4, 2))) + "月";
                 DisplayError(Resources.Resources.GetMessage("Msg_Exception_Date_Error"));
                 result = false;
             }

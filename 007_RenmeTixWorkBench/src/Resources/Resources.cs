@@ -74,16 +74,16 @@ namespace RenmeTix.WorkBench.Resources
                     // Regex.Split on a text containing "@@" always yields at least two parts, e.g.
                     // "保存@@Save" gives ["保存", "Save"], so index 1 exists. Any parts after a second
                     // marker are ignored.
-                    string[] temp = Regex.Split(input, "@@");
+                    string[] parts = Regex.Split(input, "@@");
                     // Only an exact "zh-CN" name takes the first part. Every other culture,
                     // including "zh-TW", takes the second.
                     if (CultureInfo.Name == "zh-CN")
                     {
-                        returnValue = temp[0];
+                        returnValue = parts[0];
                     }
                     else
                     {
-                        returnValue = temp[1];
+                        returnValue = parts[1];
                     }
                 }
                 else
@@ -107,7 +107,6 @@ namespace RenmeTix.WorkBench.Resources
         public static DataTable GetCurrentCultureDataTable(this DataTable dtInput)
         {
             // The table is changed in place and the same instance is returned, not a copy.
-            DataTable dtReturn = dtInput;
             if (dtInput != null)
             {
                 foreach (DataColumn dc in dtInput.Columns)
@@ -124,7 +123,7 @@ namespace RenmeTix.WorkBench.Resources
                     }
                 }
             }
-            return dtReturn;
+            return dtInput;
         }
 
         /// <summary>
@@ -135,10 +134,9 @@ namespace RenmeTix.WorkBench.Resources
         public static List<Field> GetFieldList(List<Field> fields)
         {
             // Each Field is changed in place, and the same list instance is returned.
-            List<Field> fieldsReturn = fields;
             if (fields != null && fields.Count > 0)
             {
-                foreach (Field field in fieldsReturn)
+                foreach (Field field in fields)
                 {
                     field.Caption = GetCurrentCultureString(field.Caption);
                     field.Description = GetCurrentCultureString(field.Description);
@@ -149,7 +147,7 @@ namespace RenmeTix.WorkBench.Resources
                     field.UserName = GetCurrentCultureString(field.UserName);
                 }
             }
-            return fieldsReturn;
+            return fields;
         }
 
         /// <summary>

@@ -97,9 +97,9 @@ namespace RenmeTix.WorkBench.RibbonForm
                 UserHelper.UserName = txtUserName.Text.Trim();
                 UserHelper.Password = txtPWD.Text.Trim();
 
-                DataCenter newUs = new DataCenter();
-                SetMid(newUs);
-                newUs.Show();
+                DataCenter dataCenter = new DataCenter();
+                SetMid(dataCenter);
+                dataCenter.Show();
                 #endregion
             }
         }
