@@ -9,4 +9,4 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/8731) 2>/dev/null; then
     mono stubs/StandInServer/bin/Debug/net48/StandInServer.exe 8731 &
     for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/8731) 2>/dev/null && break; sleep 0.2; done
 fi
-PATH="$PWD/stubs:$PATH" mono 007_RenmeTixWorkBench/bin/Debug/net48/RenmeTix.WorkBench.exe
+PATH="$PWD/stubs:$PATH" mono RenmeTix.WorkBench/bin/Debug/net48/RenmeTix.WorkBench.exe
